@@ -1,0 +1,424 @@
+namespace clInetSuiteX6
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    /// <summary>
+    /// ClassInterfaceType.None exposes only the implemented events interface to COM, with no
+    /// generated class interface. FHidden keeps the type out of type-library browsers.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class IclSoapMessageEvents_SinkHelper : IclSoapMessageEvents
+    {
+        /// <summary>
+        /// The provider's add methods set exactly one of these delegates per helper; the others
+        /// stay null.
+        /// </summary>
+        public IclSoapMessageEvents_OnChangedEventHandler m_OnChangedDelegate = null;
+
+        public IclSoapMessageEvents_OnGetFileNameForItemEventHandler m_OnGetFileNameForItemDelegate = null;
+
+        public IclSoapMessageEvents_OnGetCertificateEventHandler m_OnGetCertificateDelegate = null;
+
+        public IclSoapMessageEvents_OnTransformDataEventHandler m_OnTransformDataDelegate = null;
+
+        /// <summary>
+        /// The cookie from Advise, which the remove methods pass to Unadvise.
+        /// </summary>
+        public int m_dwCookie = 0;
+
+        /// <summary>
+        /// Internal, so helpers are created only within this assembly, by the provider.
+        /// </summary>
+        internal IclSoapMessageEvents_SinkHelper()
+        {
+        }
+
+        /// <summary>
+        /// The source calls this on every advised helper; helpers without this delegate return
+        /// without effect.
+        /// </summary>
+        public void OnChanged()
+        {
+            if (m_OnChangedDelegate != null)
+            {
+                m_OnChangedDelegate();
+            }
+            return;
+        }
+
+        /// <summary>
+        /// FileName and WasChanged are by reference, so the handler's changes go back to the COM
+        /// caller. With no handler, both come back exactly as the caller sent them.
+        /// </summary>
+        public void OnGetFileNameForItem(IclHttpRequestItem ItemInformation, ref string FileName, ref bool WasChanged)
+        {
+            if (m_OnGetFileNameForItemDelegate != null)
+            {
+                m_OnGetFileNameForItemDelegate(ItemInformation, ref FileName, ref WasChanged);
+            }
+            return;
+        }
+
+        /// <summary>
+        /// The handler may replace Certificate and set WasChanged, and both values are returned to
+        /// the caller.
+        /// </summary>
+        public void OnGetCertificate(ref IclCertificate Certificate, ref bool WasChanged)
+        {
+            if (m_OnGetCertificateDelegate != null)
+            {
+                m_OnGetCertificateDelegate(ref Certificate, ref WasChanged);
+            }
+            return;
+        }
+
+        /// <summary>
+        /// OriginalMessage is input only; the handler writes its result to ChangedMessage and sets
+        /// WasChanged.
+        /// </summary>
+        public void OnTransformData(string OriginalMessage, ref string ChangedMessage, ref bool WasChanged)
+        {
+            if (m_OnTransformDataDelegate != null)
+            {
+                m_OnTransformDataDelegate(OriginalMessage, ref ChangedMessage, ref WasChanged);
+            }
+            return;
+        }
+
+    }
+
+    internal sealed partial class IclSoapMessageEvents_EventProvider : IclSoapMessageEvents_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        /// <summary>
+        /// One helper per attached handler, shared by all four events. It is null until the first
+        /// attach and after the last removal.
+        /// </summary>
+        private ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Called only under the lock while the connection point is null; it replaces any earlier
+        /// helper list.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint pCP = null;
+            // Sixteen bytes in Guid(byte[]) order, with the first three groups read little-endian;
+            // changing the order changes the interface ID.
+            Guid rriid = new Guid(new byte[] { 0x12, 0xb5, 0xed, 0xe3, 0x4a, 0xec, 0xfa, 0x4e, 0x8a, 0x7e, 0x62, 0x9b, 0xf1, 0x48, 0x74, 0x20 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref rriid, out pCP);
+            m_ConnectionPoint = pCP;
+            m_aEventSinkHelpers = new ArrayList();
+            return;
+        }
+
+        /// <summary>
+        /// Lock entry sits in an empty finally so a thread abort cannot split it from the try that
+        /// releases it. Advise runs before the helper is stored, so a failed Advise adds nothing to
+        /// the list.
+        /// </summary>
+        public void add_OnChanged(IclSoapMessageEvents_OnChangedEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                IclSoapMessageEvents_SinkHelper helper = new IclSoapMessageEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnChangedDelegate = value;
+                m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        /// <summary>
+        /// Removes the first helper whose OnChanged delegate equals value. n is the count before
+        /// removal, so n == 1 means the list is now empty and the connection is released and reset
+        /// for the next attach.
+        /// </summary>
+        public void remove_OnChanged(IclSoapMessageEvents_OnChangedEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    int n = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < n; i++)
+                    {
+                        IclSoapMessageEvents_SinkHelper helper = (IclSoapMessageEvents_SinkHelper)(m_aEventSinkHelpers[i]);
+                        if (((helper.m_OnChangedDelegate != null) && helper.m_OnChangedDelegate.Equals(value)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (n == 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        public void add_OnGetFileNameForItem(IclSoapMessageEvents_OnGetFileNameForItemEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                IclSoapMessageEvents_SinkHelper helper = new IclSoapMessageEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnGetFileNameForItemDelegate = value;
+                m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        public void remove_OnGetFileNameForItem(IclSoapMessageEvents_OnGetFileNameForItemEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    int n = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < n; i++)
+                    {
+                        IclSoapMessageEvents_SinkHelper helper = (IclSoapMessageEvents_SinkHelper)(m_aEventSinkHelpers[i]);
+                        if (((helper.m_OnGetFileNameForItemDelegate != null) && helper.m_OnGetFileNameForItemDelegate.Equals(value)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (n == 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        public void add_OnGetCertificate(IclSoapMessageEvents_OnGetCertificateEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                IclSoapMessageEvents_SinkHelper helper = new IclSoapMessageEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnGetCertificateDelegate = value;
+                m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        public void remove_OnGetCertificate(IclSoapMessageEvents_OnGetCertificateEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    int n = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < n; i++)
+                    {
+                        IclSoapMessageEvents_SinkHelper helper = (IclSoapMessageEvents_SinkHelper)(m_aEventSinkHelpers[i]);
+                        if (((helper.m_OnGetCertificateDelegate != null) && helper.m_OnGetCertificateDelegate.Equals(value)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (n == 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        public void add_OnTransformData(IclSoapMessageEvents_OnTransformDataEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                IclSoapMessageEvents_SinkHelper helper = new IclSoapMessageEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnTransformDataDelegate = value;
+                m_aEventSinkHelpers.Add(helper);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        public void remove_OnTransformData(IclSoapMessageEvents_OnTransformDataEventHandler value)
+        {
+            try
+            {
+            }
+            finally
+            {
+                Monitor.Enter(this);
+            }
+            try
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    int n = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < n; i++)
+                    {
+                        IclSoapMessageEvents_SinkHelper helper = (IclSoapMessageEvents_SinkHelper)(m_aEventSinkHelpers[i]);
+                        if (((helper.m_OnTransformDataDelegate != null) && helper.m_OnTransformDataDelegate.Equals(value)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if (n == 1)
+                            {
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+            return;
+        }
+
+        /// <summary>
+        /// Throws InvalidCastException if container is not an IConnectionPointContainer. Nothing is
+        /// advised until a handler is attached.
+        /// </summary>
+        public IclSoapMessageEvents_EventProvider(object container)
+        {
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
+        }
+
+        /// <summary>
+        /// Runs the finalization cleanup now and suppresses the finalizer so it does not run twice.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+
+    }
+
+}

@@ -1,0 +1,1231 @@
+#pragma warning disable 1591
+
+namespace clInetSuiteX6
+{
+
+    /// <summary>
+    /// One sink exists per subscription, and the provider sets exactly one delegate field on it.
+    /// Because the source calls every method on each advised sink, the null checks make the other
+    /// events no-ops for that sink. ClassInterface None exposes only IclSmtpEvents to COM callers.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public sealed class IclSmtpEvents_SinkHelper : clInetSuiteX6.IclSmtpEvents
+    {
+        
+        public clInetSuiteX6.IclSmtpEvents_OnChangedEventHandler m_OnChangedDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnOpenEventHandler m_OnOpenDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnCloseEventHandler m_OnCloseDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnGetCertificateEventHandler m_OnGetCertificateDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnVerifyServerEventHandler m_OnVerifyServerDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnSendCommandEventHandler m_OnSendCommandDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnReceiveResponseEventHandler m_OnReceiveResponseDelegate;
+        
+        public clInetSuiteX6.IclSmtpEvents_OnProgressEventHandler m_OnProgressDelegate;
+        
+        /// <summary>
+        /// Cookie returned by Advise, which the provider passes to Unadvise to detach this sink. It
+        /// stays 0 until Advise succeeds.
+        /// </summary>
+        public int m_dwCookie;
+        
+        public void OnChanged()
+        {
+            if ((this.m_OnChangedDelegate != null))
+            {
+                this.m_OnChangedDelegate();
+            }
+        }
+        
+        public void OnOpen()
+        {
+            if ((this.m_OnOpenDelegate != null))
+            {
+                this.m_OnOpenDelegate();
+            }
+        }
+        
+        public void OnClose()
+        {
+            if ((this.m_OnCloseDelegate != null))
+            {
+                this.m_OnCloseDelegate();
+            }
+        }
+        
+        /// <summary>
+        /// Both arguments are by reference, so a certificate or cancel value set by the handler
+        /// flows back to the source after the call. With no handler attached, both return
+        /// unchanged.
+        /// </summary>
+        public void OnGetCertificate(ref clInetSuiteX6.IclCertificate certificate, ref bool cancel)
+        {
+            if ((this.m_OnGetCertificateDelegate != null))
+            {
+                this.m_OnGetCertificateDelegate(ref certificate, ref cancel);
+            }
+        }
+        
+        /// <summary>
+        /// Only cancel is by reference. A handler's change to it reaches the source, while
+        /// certificate, email and status go one way.
+        /// </summary>
+        public void OnVerifyServer(clInetSuiteX6.IclCertificate certificate, string email, int status, ref bool cancel)
+        {
+            if ((this.m_OnVerifyServerDelegate != null))
+            {
+                this.m_OnVerifyServerDelegate(certificate, email, status, ref cancel);
+            }
+        }
+        
+        public void OnSendCommand(string cmd)
+        {
+            if ((this.m_OnSendCommandDelegate != null))
+            {
+                this.m_OnSendCommandDelegate(cmd);
+            }
+        }
+        
+        /// <summary>
+        /// res is handed to the handler as received from the source.
+        /// </summary>
+        public void OnReceiveResponse(clInetSuiteX6.IclReadonlyStrings res)
+        {
+            if ((this.m_OnReceiveResponseDelegate != null))
+            {
+                this.m_OnReceiveResponseDelegate(res);
+            }
+        }
+        
+        public void OnProgress(int progress, int progressMax)
+        {
+            if ((this.m_OnProgressDelegate != null))
+            {
+                this.m_OnProgressDelegate(progress, progressMax);
+            }
+        }
+        
+        /// <summary>
+        /// Internal, so only this assembly creates sinks. Every field starts at 0 or null until the
+        /// provider fills in the cookie and one delegate.
+        /// </summary>
+        internal IclSmtpEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnChangedDelegate = null;
+            this.m_OnOpenDelegate = null;
+            this.m_OnCloseDelegate = null;
+            this.m_OnGetCertificateDelegate = null;
+            this.m_OnVerifyServerDelegate = null;
+            this.m_OnSendCommandDelegate = null;
+            this.m_OnReceiveResponseDelegate = null;
+            this.m_OnProgressDelegate = null;
+        }
+    }
+
+    internal sealed partial class IclSmtpEvents_EventProvider : clInetSuiteX6.IclSmtpEvents_Event, System.IDisposable
+    {
+        
+        /// <summary>
+        /// Kept for the provider's lifetime, because Init must be able to find the connection point
+        /// again after the last removal has released it.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        /// <summary>
+        /// One IclSmtpEvents_SinkHelper per active subscription, across all eight events. It is
+        /// shared with m_ConnectionPoint and guarded by the lock on this instance.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        /// <summary>
+        /// Runs lazily from an add accessor while the lock is held, on the first subscription and
+        /// again after the last sink has been removed.
+        /// </summary>
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            // These bytes form the interface ID passed to FindConnectionPoint. Sinks advised on
+            // the resulting point are IclSmtpEvents_SinkHelper instances, which implement
+            // IclSmtpEvents.
+            System.Guid tmpIID = new System.Guid(new byte[] { 106, 254, 46, 87, 53, 224, 28, 75, 156, 207, 82, 126, 160, 229, 160, 223 });
+            // A failing HRESULT surfaces here as an exception before either field is assigned, so
+            // m_ConnectionPoint stays null and the next add calls Init again.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+            this.m_ConnectionPoint = tmpConnectionPoint;
+            // A new list is made every time Init runs. The remove accessors null it together with
+            // the connection point, so after each accessor finishes the two are both set or both
+            // null.
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        public event IclSmtpEvents_OnChangedEventHandler OnChanged
+        {
+            add
+            {
+                // Every add and remove accessor of this provider locks the same instance, so the
+                // shared list and connection point change one subscription at a time.
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    // Null before the first subscription and again after the last removal.
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    // Advise runs before the sink is stored. If it throws, the sink is never
+                    // listed and finally still releases the lock. Each subscription gets its own
+                    // sink and cookie, even when the same handler is added again.
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    // The delegate is set only after Advise returns. An event the source fires in
+                    // between finds it null and is skipped.
+                    tmpSink.m_OnChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    // The list is null before the first add and after the last sink is removed,
+                    // and removing then does nothing.
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                // Only the first sink whose delegate for this event equals value
+                                // is removed, so a handler added twice needs two removals.
+                                // Delegate.Equals compares target and method, so a separately
+                                // created delegate for the same method and target matches. Sinks
+                                // created for other events have this field null and are skipped. A
+                                // value that matches nothing, including null, changes nothing.
+                                if (((tmpSink.m_OnChangedDelegate != null) 
+                                            && (tmpSink.m_OnChangedDelegate.Equals(value) != false)))
+                                {
+                                    // The sink leaves the list before Unadvise, and the loop
+                                    // breaks right after, so the index shift from RemoveAt never
+                                    // affects the scan. If Unadvise throws, the sink is already
+                                    // out of the list, and finally still releases the lock.
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    // tmpCount is the size before RemoveAt. Any value above one
+                                    // means other sinks, possibly subscribed to other events of
+                                    // this provider, still rely on the connection point.
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    // Reached only when the list held exactly this one sink
+                                    // (tmpCount 1). The connection point is released and both
+                                    // fields are nulled, so the next add of any event on this
+                                    // provider runs Init again and gets a fresh connection point
+                                    // and list. With tmpCount 3, the break above leaves two sinks
+                                    // and keeps the connection point.
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged: each add advises a new sink holding only m_OnOpenDelegate,
+        /// and each remove detaches the first sink with an equal delegate.
+        /// </summary>
+        public event IclSmtpEvents_OnOpenEventHandler OnOpen
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnOpenDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnOpenDelegate != null) 
+                                            && (tmpSink.m_OnOpenDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged, using m_OnCloseDelegate.
+        /// </summary>
+        public event IclSmtpEvents_OnCloseEventHandler OnClose
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnCloseDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnCloseDelegate != null) 
+                                            && (tmpSink.m_OnCloseDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged, using m_OnGetCertificateDelegate. Its handler's ref arguments
+        /// pass through the sink unchanged.
+        /// </summary>
+        public event IclSmtpEvents_OnGetCertificateEventHandler OnGetCertificate
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnGetCertificateDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnGetCertificateDelegate != null) 
+                                            && (tmpSink.m_OnGetCertificateDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged, using m_OnVerifyServerDelegate.
+        /// </summary>
+        public event IclSmtpEvents_OnVerifyServerEventHandler OnVerifyServer
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnVerifyServerDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnVerifyServerDelegate != null) 
+                                            && (tmpSink.m_OnVerifyServerDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged, using m_OnSendCommandDelegate.
+        /// </summary>
+        public event IclSmtpEvents_OnSendCommandEventHandler OnSendCommand
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnSendCommandDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnSendCommandDelegate != null) 
+                                            && (tmpSink.m_OnSendCommandDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged, using m_OnReceiveResponseDelegate.
+        /// </summary>
+        public event IclSmtpEvents_OnReceiveResponseEventHandler OnReceiveResponse
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnReceiveResponseDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnReceiveResponseDelegate != null) 
+                                            && (tmpSink.m_OnReceiveResponseDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnChanged, using m_OnProgressDelegate.
+        /// </summary>
+        public event IclSmtpEvents_OnProgressEventHandler OnProgress
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = new clInetSuiteX6.IclSmtpEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnProgressDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclSmtpEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclSmtpEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnProgressDelegate != null) 
+                                            && (tmpSink.m_OnProgressDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    // As with every remove accessor here, the connection point is
+                                    // released only when this sink was the last one, whatever
+                                    // events the earlier sinks were for.
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public IclSmtpEvents_EventProvider(object container)
+        {
+            // Casting a COM object queries for IConnectionPointContainer and throws
+            // InvalidCastException if the object does not support it. No connection point is
+            // looked up until the first handler is added.
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            // Invoking Finalize through reflection dispatches virtually, so this runs whatever
+            // finalizer this instance's type has, on the calling thread. GC.SuppressFinalize on
+            // the next line then keeps the garbage collector from running it a second time.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// One sink exists per subscription, holding a single delegate. The source calls all five
+    /// methods on every advised sink, so the null checks skip events this sink was not created for.
+    /// ClassInterface None exposes only IclInternetConnectionEvents to COM.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public sealed class IclInternetConnectionEvents_SinkHelper : clInetSuiteX6.IclInternetConnectionEvents
+    {
+        
+        public clInetSuiteX6.IclInternetConnectionEvents_OnActionAddedEventHandler m_OnActionAddedDelegate;
+        
+        public clInetSuiteX6.IclInternetConnectionEvents_OnActionRemovedEventHandler m_OnActionRemovedDelegate;
+        
+        public clInetSuiteX6.IclInternetConnectionEvents_OnAfterFireActionEventHandler m_OnAfterFireActionDelegate;
+        
+        public clInetSuiteX6.IclInternetConnectionEvents_OnBeforeFireActionEventHandler m_OnBeforeFireActionDelegate;
+        
+        public clInetSuiteX6.IclInternetConnectionEvents_OnStatusCallbackEventHandler m_OnStatusCallbackDelegate;
+        
+        /// <summary>
+        /// Cookie from Advise, used by the provider to Unadvise this sink. It is 0 until Advise
+        /// succeeds.
+        /// </summary>
+        public int m_dwCookie;
+        
+        public void OnActionAdded(string name)
+        {
+            if ((this.m_OnActionAddedDelegate != null))
+            {
+                this.m_OnActionAddedDelegate(name);
+            }
+        }
+        
+        public void OnActionRemoved(string name)
+        {
+            if ((this.m_OnActionRemovedDelegate != null))
+            {
+                this.m_OnActionRemovedDelegate(name);
+            }
+        }
+        
+        public void OnAfterFireAction(string name)
+        {
+            if ((this.m_OnAfterFireActionDelegate != null))
+            {
+                this.m_OnAfterFireActionDelegate(name);
+            }
+        }
+        
+        public void OnBeforeFireAction(string name)
+        {
+            if ((this.m_OnBeforeFireActionDelegate != null))
+            {
+                this.m_OnBeforeFireActionDelegate(name);
+            }
+        }
+        
+        /// <summary>
+        /// additionalInfo is typed as object and reaches the handler as received from the source.
+        /// </summary>
+        public void OnStatusCallback(string name, int code, object additionalInfo)
+        {
+            if ((this.m_OnStatusCallbackDelegate != null))
+            {
+                this.m_OnStatusCallbackDelegate(name, code, additionalInfo);
+            }
+        }
+        
+        /// <summary>
+        /// Internal, so only this assembly creates sinks. All delegates start null and the cookie
+        /// starts at 0.
+        /// </summary>
+        internal IclInternetConnectionEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnActionAddedDelegate = null;
+            this.m_OnActionRemovedDelegate = null;
+            this.m_OnAfterFireActionDelegate = null;
+            this.m_OnBeforeFireActionDelegate = null;
+            this.m_OnStatusCallbackDelegate = null;
+        }
+    }
+
+    internal sealed partial class IclInternetConnectionEvents_EventProvider : clInetSuiteX6.IclInternetConnectionEvents_Event, System.IDisposable
+    {
+        
+        /// <summary>
+        /// Kept for the provider's lifetime so Init can find the connection point again after the
+        /// last removal has released it.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        /// <summary>
+        /// One IclInternetConnectionEvents_SinkHelper per active subscription across all five
+        /// events. It is guarded by the lock on this instance.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            // These bytes form the interface ID passed to FindConnectionPoint. Sinks advised on
+            // the resulting point are IclInternetConnectionEvents_SinkHelper instances.
+            System.Guid tmpIID = new System.Guid(new byte[] { 0, 99, 77, 115, 189, 160, 7, 76, 180, 53, 106, 203, 183, 121, 14, 93 });
+            // If this throws, neither field is assigned, so the next add retries Init.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+            this.m_ConnectionPoint = tmpConnectionPoint;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        public event IclInternetConnectionEvents_OnActionAddedEventHandler OnActionAdded
+        {
+            add
+            {
+                // All accessors of this provider lock this instance, so the list and connection
+                // point change one subscription at a time.
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = new clInetSuiteX6.IclInternetConnectionEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    // Advise precedes storing the sink. A failure leaves the list unchanged, and
+                    // finally releases the lock.
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    // Set after Advise, so an event fired in between is skipped by the sink's null
+                    // check.
+                    tmpSink.m_OnActionAddedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclInternetConnectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                // Removes only the first sink whose delegate equals value,
+                                // compared by target and method. A duplicate subscription needs a
+                                // second removal, and an unmatched or null value changes nothing.
+                                if (((tmpSink.m_OnActionAddedDelegate != null) 
+                                            && (tmpSink.m_OnActionAddedDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    // Reached only when this was the sole sink (tmpCount 1).
+                                    // Releasing and nulling both fields makes the next add run
+                                    // Init again.
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnActionAdded, using m_OnActionRemovedDelegate.
+        /// </summary>
+        public event IclInternetConnectionEvents_OnActionRemovedEventHandler OnActionRemoved
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = new clInetSuiteX6.IclInternetConnectionEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnActionRemovedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclInternetConnectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnActionRemovedDelegate != null) 
+                                            && (tmpSink.m_OnActionRemovedDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnActionAdded, using m_OnAfterFireActionDelegate.
+        /// </summary>
+        public event IclInternetConnectionEvents_OnAfterFireActionEventHandler OnAfterFireAction
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = new clInetSuiteX6.IclInternetConnectionEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnAfterFireActionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclInternetConnectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnAfterFireActionDelegate != null) 
+                                            && (tmpSink.m_OnAfterFireActionDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnActionAdded, using m_OnBeforeFireActionDelegate.
+        /// </summary>
+        public event IclInternetConnectionEvents_OnBeforeFireActionEventHandler OnBeforeFireAction
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = new clInetSuiteX6.IclInternetConnectionEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnBeforeFireActionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclInternetConnectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnBeforeFireActionDelegate != null) 
+                                            && (tmpSink.m_OnBeforeFireActionDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as OnActionAdded, using m_OnStatusCallbackDelegate.
+        /// </summary>
+        public event IclInternetConnectionEvents_OnStatusCallbackEventHandler OnStatusCallback
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_ConnectionPoint == null))
+                    {
+                        this.Init();
+                    }
+                    clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = new clInetSuiteX6.IclInternetConnectionEvents_SinkHelper();
+                    int tmpCookie = 0;
+                    this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
+                    tmpSink.m_dwCookie = tmpCookie;
+                    tmpSink.m_OnStatusCallbackDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tmpSink);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if ((this.m_aEventSinkHelpers != null))
+                    {
+                        int tmpCount = this.m_aEventSinkHelpers.Count;
+                        int tmpIdx = 0;
+                        if ((0 < tmpCount))
+                        {
+                            do
+                            {
+                                clInetSuiteX6.IclInternetConnectionEvents_SinkHelper tmpSink = ((clInetSuiteX6.IclInternetConnectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIdx]));
+                                if (((tmpSink.m_OnStatusCallbackDelegate != null) 
+                                            && (tmpSink.m_OnStatusCallbackDelegate.Equals(value) != false)))
+                                {
+                                    this.m_aEventSinkHelpers.RemoveAt(tmpIdx);
+                                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                                    if ((1 < tmpCount))
+                                    {
+                                        break;
+                                    }
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                                tmpIdx = (tmpIdx + 1);
+                            }
+                            while ((tmpIdx < tmpCount));
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The cast queries the COM object for IConnectionPointContainer and throws
+        /// InvalidCastException if it is not supported. Nothing is advised until the first add.
+        /// </summary>
+        public IclInternetConnectionEvents_EventProvider(object container)
+        {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            // As in the SMTP provider, the reflective call reaches this type's finalizer, and
+            // SuppressFinalize keeps the collector from running it again.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,634 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+namespace clInetSuiteX6
+{
+    /// <summary>
+    /// Connects handlers to the downloader component's event source. Every handler becomes its own
+    /// sink, advised on one shared connection point. That point is obtained on first use and
+    /// released when the last sink is removed. All add and remove methods lock this instance.
+    /// </summary>
+    internal sealed class IclDownLoaderEvents_EventProvider : IclDownLoaderEvents_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+        /// <summary>
+        /// Fetches the connection point for the event interface and starts an empty sink list.
+        /// Callers already hold the lock.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint tmp = null;
+
+            // This is the event interface id in byte form. Guid(byte[]) reads the first three
+            // groups little-endian, so writing the id as a string would reorder the first eight
+            // bytes.
+            Guid g = new Guid(new byte[] { 
+                0x36, 0xE1, 0x91, 0x0C, 0xFA, 0x8D, 0x85, 0x45,
+                0x81, 0x44, 0x68, 0xD8, 0x8A, 0x08, 0xD5, 0x01
+            });
+            // With the ComTypes signature, a failure HRESULT here becomes an exception. It is
+            // thrown before any field is set, so a later add simply retries.
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
+            m_ConnectionPoint = tmp;
+            m_aEventSinkHelpers = new ArrayList();
+        }
+        public void add_OnIsBusyChanged(IclDownLoaderEvents_OnIsBusyChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                // The connection point is looked up on the first add, and again after the last
+                // handler has been removed.
+                if (m_ConnectionPoint == null) Init();
+                // Each add gets its own sink and its own Advise, so the component calls every sink
+                // for every event. A sink runs only the one delegate set on it, because its other
+                // delegates stay null.
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                // Advise runs before the helper is stored. If it throws, the list is unchanged and
+                // nothing needs undoing.
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnIsBusyChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        public void remove_OnIsBusyChanged(IclDownLoaderEvents_OnIsBusyChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                // Null means no handler has been added since construction or since the last one
+                // was removed.
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                // Only the first helper whose delegate matches is removed, and the loop stops at
+                // once, so RemoveAt never shifts an element under a later index. A handler added
+                // twice needs two removes. A handler that is not found, or a null handler, leaves
+                // everything unchanged.
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnIsBusyChangedDelegate) && (helper.m_OnIsBusyChangedDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        // The cookie stored at Advise time identifies this sink to the connection
+                        // point.
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        // count was read before RemoveAt, so 1 here means the list is now empty.
+                        // The connection point is released and both fields are cleared, which
+                        // makes the next add run Init again and fetch a fresh connection point.
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the status delegate slot.
+        /// </summary>
+        public void add_OnStatusChanged(IclDownLoaderEvents_OnStatusChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnStatusChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the status delegate.
+        /// </summary>
+        public void remove_OnStatusChanged(IclDownLoaderEvents_OnStatusChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnStatusChangedDelegate) && (helper.m_OnStatusChangedDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the resource info delegate slot.
+        /// </summary>
+        public void add_OnGetResourceInfo(IclDownLoaderEvents_OnGetResourceInfoEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnGetResourceInfoDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the resource info delegate.
+        /// </summary>
+        public void remove_OnGetResourceInfo(IclDownLoaderEvents_OnGetResourceInfoEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnGetResourceInfoDelegate) && (helper.m_OnGetResourceInfoDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the data item delegate slot.
+        /// </summary>
+        public void add_OnDataItemProceed(IclDownLoaderEvents_OnDataItemProceedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnDataItemProceedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the data item delegate.
+        /// </summary>
+        public void remove_OnDataItemProceed(IclDownLoaderEvents_OnDataItemProceedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnDataItemProceedDelegate) && (helper.m_OnDataItemProceedDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the error delegate slot.
+        /// </summary>
+        public void add_OnError(IclDownLoaderEvents_OnErrorEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnErrorDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the error delegate.
+        /// </summary>
+        public void remove_OnError(IclDownLoaderEvents_OnErrorEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnErrorDelegate) && (helper.m_OnErrorDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the URL parsing delegate slot.
+        /// </summary>
+        public void add_OnUrlParsing(IclDownLoaderEvents_OnUrlParsingEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnUrlParsingDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the URL parsing delegate.
+        /// </summary>
+        public void remove_OnUrlParsing(IclDownLoaderEvents_OnUrlParsingEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnUrlParsingDelegate) && (helper.m_OnUrlParsingDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the changed delegate slot.
+        /// </summary>
+        public void add_OnChanged(IclDownLoaderEvents_OnChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the changed delegate.
+        /// </summary>
+        public void remove_OnChanged(IclDownLoaderEvents_OnChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnChangedDelegate) && (helper.m_OnChangedDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the completion delegate slot.
+        /// </summary>
+        public void add_OnProcessCompleted(IclDownLoaderEvents_OnProcessCompletedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnProcessCompletedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the completion delegate.
+        /// </summary>
+        public void remove_OnProcessCompleted(IclDownLoaderEvents_OnProcessCompletedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnProcessCompletedDelegate) && (helper.m_OnProcessCompletedDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the certificate delegate slot.
+        /// </summary>
+        public void add_OnGetCertificate(IclDownLoaderEvents_OnGetCertificateEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnGetCertificateDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the certificate delegate.
+        /// </summary>
+        public void remove_OnGetCertificate(IclDownLoaderEvents_OnGetCertificateEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnGetCertificateDelegate) && (helper.m_OnGetCertificateDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same advise pattern as add_OnIsBusyChanged, filling the data text delegate slot.
+        /// </summary>
+        public void add_OnDataTextProceed(IclDownLoaderEvents_OnDataTextProceedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) Init();
+                IclDownLoaderEvents_SinkHelper helper = new IclDownLoaderEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnDataTextProceedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_OnIsBusyChanged, matching on the data text delegate.
+        /// </summary>
+        public void remove_OnDataTextProceed(IclDownLoaderEvents_OnDataTextProceedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_aEventSinkHelpers == null) return;
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IclDownLoaderEvents_SinkHelper helper = (IclDownLoaderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if ((null != helper.m_OnDataTextProceedDelegate) && (helper.m_OnDataTextProceedDelegate.Equals(handler)))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        if (count == 1)
+                        {
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Only casts the container, and throws InvalidCastException if it is not a connection
+        /// point container. No connection is made until the first handler is added.
+        /// </summary>
+        public IclDownLoaderEvents_EventProvider(Object container)
+        {
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
+        }
+        /// <summary>
+        /// Runs Finalize through reflection, then suppresses finalization so it does not run again
+        /// for this instance.
+        /// </summary>
+        public void Dispose()
+        {
+            MethodInfo finalize = GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic);
+            finalize.Invoke(this, null);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// Sink object the uploader component calls through IclUploaderEvents. ClassInterfaceType.None
+    /// exposes only that interface to COM, and FHidden keeps the class out of type library
+    /// browsers. Each delegate field is optional, and an event whose field is null is ignored.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class IclUploaderEvents_SinkHelper : IclUploaderEvents
+    {
+        #region Event delegates
+
+        public IclUploaderEvents_OnIsBusyChangedEventHandler m_OnIsBusyChangedDelegate;
+
+        public IclUploaderEvents_OnStatusChangedEventHandler m_OnStatusChangedDelegate;
+
+        public IclUploaderEvents_OnGetResourceInfoEventHandler m_OnGetResourceInfoDelegate;
+
+        public IclUploaderEvents_OnDataItemProceedEventHandler m_OnDataItemProceedDelegate;
+
+        public IclUploaderEvents_OnErrorEventHandler m_OnErrorDelegate;
+
+        public IclUploaderEvents_OnUrlParsingEventHandler m_OnUrlParsingDelegate;
+
+        public IclUploaderEvents_OnChangedEventHandler m_OnChangedDelegate;
+
+        public IclUploaderEvents_OnProcessCompletedEventHandler m_OnProcessCompletedDelegate;
+
+        public IclUploaderEvents_OnGetCertificateEventHandler m_OnGetCertificateDelegate;
+        #endregion
+        /// <summary>
+        /// Zero until a connection cookie is stored here. The cookie is what identifies this sink
+        /// when it is unadvised.
+        /// </summary>
+        public int m_dwCookie;
+
+        #region IclUploaderEvents Members
+
+        public void OnIsBusyChanged()
+        {
+            if (null != m_OnIsBusyChangedDelegate)
+            {
+                m_OnIsBusyChangedDelegate();
+            }
+        }
+
+        public void OnStatusChanged(EclProcessStatus pStatus)
+        {
+            if (null != m_OnStatusChangedDelegate)
+            {
+                m_OnStatusChangedDelegate(pStatus);
+            }
+        }
+
+        public void OnGetResourceInfo(IclResourceInfo pInfo)
+        {
+            if (null != m_OnGetResourceInfoDelegate)
+            {
+                m_OnGetResourceInfoDelegate(pInfo);
+            }
+        }
+
+        public void OnDataItemProceed(IclResourceInfo pInfo, IclResourceStateItem pItem)
+        {
+            if (null != m_OnDataItemProceedDelegate)
+            {
+                m_OnDataItemProceedDelegate(pInfo, pItem);
+            }
+        }
+
+        public void OnError(string text, int code)
+        {
+            if (null != m_OnErrorDelegate)
+            {
+                m_OnErrorDelegate(text, code);
+            }
+        }
+
+        public void OnUrlParsing(IclUrlComponents Info)
+        {
+            if (null != m_OnUrlParsingDelegate)
+            {
+                m_OnUrlParsingDelegate(Info);
+            }
+        }
+
+        public void OnChanged()
+        {
+            if (null != m_OnChangedDelegate)
+            {
+                m_OnChangedDelegate();
+            }
+        }
+
+        public void OnProcessCompleted()
+        {
+            if (null != m_OnProcessCompletedDelegate)
+            {
+                m_OnProcessCompletedDelegate();
+            }
+        }
+
+        /// <summary>
+        /// Both arguments are passed by reference, so a handler can replace the certificate or
+        /// change AllowValidation and the component sees the new values. With no handler they
+        /// return unchanged.
+        /// </summary>
+        public void OnGetCertificate(ref IclCertificate pCertificate, ref bool AllowValidation)
+        {
+            if (null != m_OnGetCertificateDelegate)
+            {
+                m_OnGetCertificateDelegate(ref pCertificate, ref AllowValidation);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Every instance starts with no cookie and no handlers. Events reach a delegate only after
+        /// its field is assigned.
+        /// </summary>
+        internal IclUploaderEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnIsBusyChangedDelegate = null;
+            m_OnStatusChangedDelegate = null;
+            m_OnGetResourceInfoDelegate = null;
+            m_OnDataItemProceedDelegate = null;
+            m_OnErrorDelegate = null;
+            m_OnUrlParsingDelegate = null;
+            m_OnChangedDelegate = null;
+            m_OnProcessCompletedDelegate = null;
+            m_OnGetCertificateDelegate = null;
+        }
+    }
+}
