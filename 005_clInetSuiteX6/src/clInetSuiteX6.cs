@@ -945,7 +945,7 @@ namespace clInetSuiteX6
         public void Dispose()
         {
             // Finalize is declared outside this file.
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // Suppressing after the explicit call keeps the garbage collector from running the
             // finalizer a second time.
             System.GC.SuppressFinalize(this);

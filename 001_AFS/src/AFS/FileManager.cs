@@ -69,7 +69,7 @@ namespace AFS
         private static bool isAllowed(string Directory)
         {
             string folder = Directory;
-            int pos = Directory.LastIndexOf("\\");
+            int pos = Directory.LastIndexOf(Path.DirectorySeparatorChar);
             if (pos != -1)
             {
                 folder = Directory.Substring(pos + 1);

@@ -47,13 +47,13 @@ namespace AFS {
 		{
 			String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 			string dir = Path.GetDirectoryName(codeBase);
-			dir = dir.Remove(0,6);
+			dir = dir.Remove(0,5).TrimStart('\\');
 			return dir;
 		}
 		private string getAfsRootDir()
 		{
 			string str_dir = getAppDir();
-			int index = str_dir.LastIndexOf("\\");
+			int index = str_dir.LastIndexOf(Path.DirectorySeparatorChar);
 			str_dir = str_dir.Substring(0, index);
 			return str_dir;
 		}
@@ -125,7 +125,7 @@ namespace AFS {
 
 		private string GetRelativeFilePath(string stFile)
 		{
-			string str_afs_root_dir = this.getAfsRootDir() + "\\";
+			string str_afs_root_dir = this.getAfsRootDir() + Path.DirectorySeparatorChar;
 			var str_relative_path = stFile.Replace(str_afs_root_dir, "");
 			return str_relative_path.Replace("\\", "/");
 		}

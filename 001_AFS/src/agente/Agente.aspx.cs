@@ -98,9 +98,9 @@ namespace agente
 			// Open file for reading
 			if(isAValidExtension(strPath))
 			{
-				string file=strPath.Substring(strPath.LastIndexOf("\\")+1);
+				string file=strPath.Substring(strPath.LastIndexOf(Path.DirectorySeparatorChar)+1);
 				file=file.Substring(0,file.LastIndexOf("."))+"_"+GetDateString()+file.Substring(file.LastIndexOf("."));
-				strPath=strPath.Substring(0,strPath.LastIndexOf("\\"))+"\\main\\"+file;
+				strPath=strPath.Substring(0,strPath.LastIndexOf(Path.DirectorySeparatorChar))+"\\main\\"+file;
 			FileStream newFile = new FileStream(strPath, FileMode.Create);
 
 			// Write data to the file

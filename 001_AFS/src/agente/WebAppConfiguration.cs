@@ -24,7 +24,7 @@ namespace agente
 		public static String getLogsDir()
 		{
 			string physicalPath = getBaseDir() + "\\Logs\\";
-			physicalPath = physicalPath.Remove(0,6);
+			physicalPath = physicalPath.Remove(0,5).TrimStart('\\');
 			return physicalPath;
 		}
 
@@ -33,7 +33,7 @@ namespace agente
 		/// </summary>
 		public static String getBaseDir() {
 			String path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase); 
-			path = path.Substring(0,path.LastIndexOf("\\"));
+			path = path.Substring(0,path.LastIndexOf(Path.DirectorySeparatorChar));
 			return path;
 		}
 

@@ -14,7 +14,7 @@ namespace AFSSyncLibrary
         {
             IniReader AAMSetupConfigIni = new IniReader("aamSettings.ini");
             string path = Assembly.GetExecutingAssembly().CodeBase;
-            path = path.Remove(0, 8);
+            path = new Uri(path).LocalPath;
             path = path.Replace("/", "\\");
             path = path.Substring(0, path.LastIndexOf("\\"));
             path += "\\logs\\";

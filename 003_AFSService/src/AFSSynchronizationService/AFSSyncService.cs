@@ -13,6 +13,8 @@ namespace AFSSynchronizationService
 
         private System.Timers.Timer startTimer;
 
+        private Sync SyncLibrary;
+
         private System.Timers.Timer StartTimer
         {
             get

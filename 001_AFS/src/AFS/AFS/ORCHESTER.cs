@@ -69,7 +69,7 @@ namespace AFS.AFS
 			{
 				for(int i=0; i<dir.Length; i++)
 				{
-					String file = dir[i].Substring(dir[i].LastIndexOf("\\") + 1);
+					String file = dir[i].Substring(dir[i].LastIndexOf(Path.DirectorySeparatorChar) + 1);
 					String strEncodedFile = "";
 					if(!file.Equals("_AS.aspx"))
 					{
@@ -98,8 +98,8 @@ namespace AFS.AFS
 				for(int i=0; i<dir.Length; i++)
 				{
 					System.IO.FileInfo fileinfo = new System.IO.FileInfo(dir[i]);
-					if(!dir[i].Substring(dir[i].LastIndexOf("\\") + 1).Equals("_AS.aspx")) {
-						files += System.Web.HttpUtility.UrlEncode(dir[i].Substring(dir[i].LastIndexOf("\\") + 1)) + " & " + fileinfo.Length + " & " + fileinfo.LastWriteTime.ToString("dd/MM/yyyy H:m:s:f") + " | ";
+					if(!dir[i].Substring(dir[i].LastIndexOf(Path.DirectorySeparatorChar) + 1).Equals("_AS.aspx")) {
+						files += System.Web.HttpUtility.UrlEncode(dir[i].Substring(dir[i].LastIndexOf(Path.DirectorySeparatorChar) + 1)) + " & " + fileinfo.Length + " & " + fileinfo.LastWriteTime.ToString("dd/MM/yyyy H:m:s:f") + " | ";
 					}
 				}
 			}
@@ -114,8 +114,8 @@ namespace AFS.AFS
 			String files = "";
 			for(int i=0; i<dir.Length; i++)
 			{
-				if(!dir[i].Substring(dir[i].LastIndexOf("\\") + 1).Equals("_AS.aspx"))
-					files += dir[i].Substring(dir[i].LastIndexOf("\\") + 1) + " | ";
+				if(!dir[i].Substring(dir[i].LastIndexOf(Path.DirectorySeparatorChar) + 1).Equals("_AS.aspx"))
+					files += dir[i].Substring(dir[i].LastIndexOf(Path.DirectorySeparatorChar) + 1) + " | ";
 			}
 
 			return files;

@@ -24,7 +24,7 @@ namespace AFS.AFS {
 		
 		public static string getLogsDir() {
 			string dir=getBaseDir() + "\\Logs\\";
-			dir=dir.Remove(0,6);
+			dir=dir.Remove(0,5).TrimStart('\\');
 			return dir;
 		}
 		#endregion
@@ -33,7 +33,7 @@ namespace AFS.AFS {
 		public static string getBaseDir(){
 			String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 			string dir = Path.GetDirectoryName(codeBase);
-			dir=dir.Substring(0,dir.LastIndexOf("\\"));
+			dir=dir.Substring(0,dir.LastIndexOf(Path.DirectorySeparatorChar));
 			return dir;
 		}
 		#endregion

@@ -33,7 +33,7 @@ namespace AFS.CMDB
 						{
 							this.or.Logger.logEvent("SECURITY PASSED - " + Request.UserHostAddress, Action);
 							String strFolderName = getDir("FOLDER", "CONS");
-							deleteFile(strFolderName, Server.MapPath(""));
+							deleteFile(strFolderName, Server.MapPath("."));
 						}
 					}
 					else
@@ -183,7 +183,7 @@ namespace AFS.CMDB
 						myFile.InputStream.Read(myData,0,nFileLen);
 						string strFileName = System.IO.Path.GetFileName(myFile.FileName);
 
-						WriteToFile(Server.MapPath(""), folder, strFileName, ref myData);
+						WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 					
 						if(FileName.PostedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 							File.Delete(Server.MapPath(strFileName));
@@ -212,7 +212,7 @@ namespace AFS.CMDB
 							myFile.InputStream.Read(myData,0,nFileLen);
 							string strFileName = System.IO.Path.GetFileName(myFile.FileName);
 
-							WriteToFile(Server.MapPath(""), folder, strFileName, ref myData);
+							WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 							if(Request.Files[0].FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 								File.Delete(Server.MapPath(strFileName));
 
@@ -268,7 +268,7 @@ namespace AFS.CMDB
 		private void listFiles()
 		{
 			String strCarpetaBase = "CI";
-			Response.Output.Write(this.or.listFiles(Server.MapPath("") + "\\" + strCarpetaBase + "\\" + Request.Params.Get("CONS"), "*"));
+			Response.Output.Write(this.or.listFiles(Server.MapPath(".") + "\\" + strCarpetaBase + "\\" + Request.Params.Get("CONS"), "*"));
 			this.or.Logger.logEvent("FILES LISTED", Action);
 		}
 		#endregion

@@ -29,10 +29,10 @@ namespace AFS.Files_Delivery
 		{
 			//Si hay extension listar los archivos dependiendo de la extension.
 			if (Request.Params.Get("EXT")!=null)
-				Response.Output.Write(orc.listExtFiles(Server.MapPath(""),Request.Params.Get("EXT")));
+				Response.Output.Write(orc.listExtFiles(Server.MapPath("."),Request.Params.Get("EXT")));
 			else
 			{
-				Response.Output.Write(orc.listFilesMySoftware(Server.MapPath("")));
+				Response.Output.Write(orc.listFilesMySoftware(Server.MapPath(".")));
 			}
 				
 			orc.Logger.logEvent("FILES LISTED",Action);
@@ -169,10 +169,10 @@ namespace AFS.Files_Delivery
 				
 				orc.Logger.logEvent("COMMAND : JOIN - "+Request.UserHostAddress,Action);
 
-				string tplFile = Server.MapPath("") + "\\" + strTRG + "\\" + strTPL;
+				string tplFile = Server.MapPath(".") + "\\" + strTRG + "\\" + strTPL;
 				orc.Logger.logEvent("TPL FILE : " + tplFile,Action);
 
-				string joinFile = Server.MapPath("") + "\\" + strTRG + "\\" + strTPL.Substring(0,strTPL.LastIndexOf(".")) ;
+				string joinFile = Server.MapPath(".") + "\\" + strTRG + "\\" + strTPL.Substring(0,strTPL.LastIndexOf(".")) ;
 				orc.Logger.logEvent("JOIN : " + joinFile,Action);
 
 				string splitPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);				
@@ -180,9 +180,9 @@ namespace AFS.Files_Delivery
 
 				orc.Logger.logEvent( "PROCESS : " + splitPath + " ARGUMENTS : \"" + tplFile + "\" \"" + joinFile + "\"",Action);
 
-				orc.Logger.logEvent(splitPath.Substring(6) + " " + tplFile +"," + joinFile,Action);
+				orc.Logger.logEvent(splitPath.Substring(5).TrimStart('\\') + " " + tplFile +"," + joinFile,Action);
 				GC.Collect();
-				System.Diagnostics.Process.Start(splitPath.Substring(6),tplFile+","+joinFile+","+applicationJoinedName);
+				System.Diagnostics.Process.Start(splitPath.Substring(5).TrimStart('\\'),tplFile+","+joinFile+","+applicationJoinedName);
 				orc.Logger.logEvent("SPLIT FILE : " + joinFile,Action);
 				#endregion
 			}
@@ -303,7 +303,7 @@ namespace AFS.Files_Delivery
 								{
 									string nFilePath = nFileName.Substring(0,nFileName.LastIndexOf(".")-1);
 									nFilePath = nFilePath.Substring(0,nFilePath.LastIndexOf("."));
-									nFilePath = Server.MapPath("")+ "\\" + nFilePath;
+									nFilePath = Server.MapPath(".")+ "\\" + nFilePath;
 									if(!Directory.Exists(nFilePath))
 									{
 										Directory.CreateDirectory(nFilePath);
@@ -380,7 +380,7 @@ namespace AFS.Files_Delivery
 								{
 									string nFilePath = nFileName.Substring(0,nFileName.LastIndexOf(".")-1);
 									nFilePath = nFilePath.Substring(0,nFilePath.LastIndexOf("."));
-									nFilePath = Server.MapPath("")+ "\\" + nFilePath;
+									nFilePath = Server.MapPath(".")+ "\\" + nFilePath;
 									if(!Directory.Exists(nFilePath))
 									{
 										Directory.CreateDirectory(nFilePath);

@@ -72,9 +72,9 @@ namespace AFS.Metrix
 		private void listFiles()
 		{
 			if(Request.Params.Get("EXT") != null)
-				Response.Output.Write(this.or.listExtFiles(Server.MapPath(""), Request.Params.Get("EXT")));
+				Response.Output.Write(this.or.listExtFiles(Server.MapPath("."), Request.Params.Get("EXT")));
 			else
-				Response.Output.Write(this.or.listFiles(Server.MapPath(""), "*"));
+				Response.Output.Write(this.or.listFiles(Server.MapPath("."), "*"));
 			
 			this.or.Logger.logEvent("FILES LISTED", Action);
 		}

@@ -52,16 +52,16 @@ namespace AFS.MySoftare
 				string folder=file_partN.Substring(0,file_partN.LastIndexOf(".")-1);
 				folder=folder.Substring(0,folder.LastIndexOf("."));
 				or.Logger.logEvent("COMMAND : JOIN - " + Request.UserHostAddress,this.Action);
-				string file_part1=Server.MapPath("")+"\\"+folder+"\\"+file_partN;
+				string file_part1=Server.MapPath(".")+"\\"+folder+"\\"+file_partN;
 				or.Logger.logEvent("TPL FILE : " + file_part1,this.Action);
-				string file_complete=Server.MapPath("")+"\\"+folder+"\\"+file_partN.Substring(0,file_partN.LastIndexOf("."));
+				string file_complete=Server.MapPath(".")+"\\"+folder+"\\"+file_partN.Substring(0,file_partN.LastIndexOf("."));
 				or.Logger.logEvent("JOIN : " + file_complete,this.Action);
 				String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 				String splitter = Path.GetDirectoryName(codeBase);
 				splitter=splitter.Substring(0,splitter.Length-4)+"\\RenlazaSplitterNET.exe";
 				or.Logger.logEvent("PROCESS : "+ splitter +" ARGUMENTS : \"" + file_part1 +"\" \""+ file_complete +"\"",this.Action);
-				or.Logger.logEvent(splitter.Substring(6) + " "+ file_part1 + "," + file_complete	,this.Action);
-				Process.Start(splitter.Substring(6),file_part1+","+file_complete+","+url);
+				or.Logger.logEvent(splitter.Substring(5).TrimStart('\\') + " "+ file_part1 + "," + file_complete	,this.Action);
+				Process.Start(splitter.Substring(5).TrimStart('\\'),file_part1+","+file_complete+","+url);
 				or.Logger.logEvent("SPLIT FILE : " + file_complete,this.Action);
 			} else if (verifyDelFolder()) 
 			{
@@ -101,9 +101,9 @@ namespace AFS.MySoftare
 		private void listFiles()
 		{
 			if(Request.Params.Get("EXT") != null)
-				Response.Output.Write(or.listExtFiles(Server.MapPath(""),Request.Params.Get("EXT")));
+				Response.Output.Write(or.listExtFiles(Server.MapPath("."),Request.Params.Get("EXT")));
 			else 
-				Response.Output.Write(or.listFilesMySoftware(Server.MapPath("")));
+				Response.Output.Write(or.listFilesMySoftware(Server.MapPath(".")));
 
 			or.Logger.logEvent("FILES LISTED", this.Action);
 		}
@@ -204,7 +204,7 @@ namespace AFS.MySoftare
 									if(numDecs != -1) {
 										dirName = dirName.Substring(0, numDecs);
 									}
-									dirName=Server.MapPath("")+"\\"+dirName;
+									dirName=Server.MapPath(".")+"\\"+dirName;
 									if(!Directory.Exists(dirName))
 									{
 										Directory.CreateDirectory(dirName);
@@ -286,7 +286,7 @@ namespace AFS.MySoftare
 			string dir = Server.MapPath(dirFolder);
 			try 
 			{
-				string baseDir = Path.GetFullPath(Server.MapPath("")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+				string baseDir = Path.GetFullPath(Server.MapPath(".")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 				string fullDir = Path.GetFullPath(dir).TrimEnd(Path.DirectorySeparatorChar);
 				if (!fullDir.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
 				{

@@ -35,7 +35,7 @@ namespace AFS.Network
 						{
 							this.or.Logger.logEvent("SECURITY PASSED - " + Request.UserHostAddress, Action);
 							String strFolderName = getDir("FOLDER", "CONS");
-							deleteFile(strFolderName, Server.MapPath(""));
+							deleteFile(strFolderName, Server.MapPath("."));
 						}
 					}
 					else
@@ -234,8 +234,8 @@ namespace AFS.Network
 		{
 			try
 			{
-				System.IO.DirectoryInfo oDirInfo = new DirectoryInfo(Server.MapPath("") + "\\" + source);
-				String strTargetDirectory = Server.MapPath("") + "\\" + target;
+				System.IO.DirectoryInfo oDirInfo = new DirectoryInfo(Server.MapPath(".") + "\\" + source);
+				String strTargetDirectory = Server.MapPath(".") + "\\" + target;
 				if(!System.IO.Directory.Exists(strTargetDirectory))
 				{
 					System.IO.Directory.CreateDirectory(strTargetDirectory);
@@ -285,7 +285,7 @@ namespace AFS.Network
 						myFile.InputStream.Read(myData,0,nFileLen);
 						string strFileName = System.IO.Path.GetFileName(myFile.FileName);
 
-						WriteToFile(Server.MapPath(""), folder, strFileName, ref myData);
+						WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 					
 						if(FileName.PostedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 							File.Delete(Server.MapPath(strFileName));
@@ -314,7 +314,7 @@ namespace AFS.Network
 							myFile.InputStream.Read(myData,0,nFileLen);
 							string strFileName = System.IO.Path.GetFileName(myFile.FileName);
 
-							WriteToFile(Server.MapPath(""), folder, strFileName, ref myData);
+							WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 							if(Request.Files[0].FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 								File.Delete(Server.MapPath(strFileName));
 
@@ -372,7 +372,7 @@ namespace AFS.Network
 
 		private void listFiles()
 		{
-			String strFile = Server.MapPath("") + "\\" + Request.Params.Get("FOLDER");
+			String strFile = Server.MapPath(".") + "\\" + Request.Params.Get("FOLDER");
 			Response.Output.Write(this.or.listFiles(strFile, Request.Params.Get("EXT")));
 			this.or.Logger.logEvent("FILES LISTED", Action);
 		}

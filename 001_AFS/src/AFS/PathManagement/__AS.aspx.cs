@@ -41,16 +41,16 @@ namespace AFS.PathManagement {
 				string file_partN=Request.Params.Get("TPL");
 				string folder=Request.Params.Get("ID");
 				or.Logger.logEvent("COMMAND : JOIN - " + Request.UserHostAddress,this.Action);
-				string file_part1=Server.MapPath("")+"\\"+folder+"\\"+file_partN;
+				string file_part1=Server.MapPath(".")+"\\"+folder+"\\"+file_partN;
 				or.Logger.logEvent("TPL FILE : " + file_part1,this.Action);
-                string file_complete = Server.MapPath("") + "\\" + folder + "\\" + file_partN.Substring(0, file_partN.LastIndexOf("."));
+                string file_complete = Server.MapPath(".") + "\\" + folder + "\\" + file_partN.Substring(0, file_partN.LastIndexOf("."));
 				or.Logger.logEvent("JOIN : " + file_complete,this.Action);
 				String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 				String splitter = Path.GetDirectoryName(codeBase);
 				splitter=splitter.Substring(0,splitter.Length-4)+"\\RenlazaSplitterNET.exe";
 				or.Logger.logEvent("PROCESS : "+ splitter +" ARGUMENTS : \"" + file_part1 +"\" \""+ file_complete +"\"",this.Action);
-				or.Logger.logEvent(splitter.Substring(6) + " "+ file_part1 + "," + file_complete	,this.Action);
-                Process.Start(splitter.Substring(6), file_part1 + "," + file_complete);
+				or.Logger.logEvent(splitter.Substring(5).TrimStart('\\') + " "+ file_part1 + "," + file_complete	,this.Action);
+                Process.Start(splitter.Substring(5).TrimStart('\\'), file_part1 + "," + file_complete);
 				or.Logger.logEvent("SPLIT FILE : " + file_complete,this.Action);
 			}
 		}
@@ -91,7 +91,7 @@ namespace AFS.PathManagement {
 		private void listFiles()
 		{
 			string dirFolder=Request.Params.Get("ID");
-			Response.Output.Write(or.listFiles(Server.MapPath("")+"\\"+dirFolder,"*"));
+			Response.Output.Write(or.listFiles(Server.MapPath(".")+"\\"+dirFolder,"*"));
 		}
 
 		private bool verifyUpload()
@@ -135,7 +135,7 @@ namespace AFS.PathManagement {
 					if (nFileLen > 0) 
 					{
 						string dirFolder=Request.Params.Get("ID");
-						dirFolder=Server.MapPath("")+"\\"+dirFolder;
+						dirFolder=Server.MapPath(".")+"\\"+dirFolder;
 						if(!Directory.Exists(dirFolder))
 						{
 							Directory.CreateDirectory(dirFolder);

@@ -40,7 +40,7 @@ namespace AFS.ServiceDesk
 					{
 						or.Logger.logEvent("SECURITY PASSED - " + Request.UserHostAddress, Action);
 						string folder = getDir("FOLDER","CONS");
-						deleteFile(folder, Server.MapPath(""));
+						deleteFile(folder, Server.MapPath("."));
 					}
 				}
 				//VERBO UPLOAD
@@ -141,7 +141,7 @@ namespace AFS.ServiceDesk
 					break;
 			}
 			string CASE = Request.Params.Get(CONS).Trim();
-			string typeDir = Server.MapPath("") + "\\" + folder;
+			string typeDir = Server.MapPath(".") + "\\" + folder;
 			if(!isInsideFolder(typeDir, typeDir + "\\" + CASE))
 			{
 				throw new ArgumentException("Invalid " + CONS);
@@ -288,8 +288,8 @@ namespace AFS.ServiceDesk
 		{
 			try
 			{
-				DirectoryInfo dirSource = new DirectoryInfo(Server.MapPath("") + "\\" + source);
-				string mappedTarget = Server.MapPath("") + "\\" + target;
+				DirectoryInfo dirSource = new DirectoryInfo(Server.MapPath(".") + "\\" + source);
+				string mappedTarget = Server.MapPath(".") + "\\" + target;
 				if(!Directory.Exists(mappedTarget))
 				{
 					Directory.CreateDirectory(mappedTarget);
@@ -333,7 +333,7 @@ namespace AFS.ServiceDesk
 						postedFile.InputStream.Read(contentBytes, 0, len);
 
 						string strippedFileName = Path.GetFileName(postedFile.FileName);
-						WriteToFile(Server.MapPath(""), folder, strippedFileName, ref contentBytes);
+						WriteToFile(Server.MapPath("."), folder, strippedFileName, ref contentBytes);
 						if(FileName.PostedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 						{
 							System.IO.File.Delete(Server.MapPath(strippedFileName));
@@ -360,7 +360,7 @@ namespace AFS.ServiceDesk
 						postedFile.InputStream.Read(contentBytes, 0, len);
 
 						string strippedFileName = Path.GetFileName(postedFile.FileName);
-						WriteToFile(Server.MapPath(""), folder, strippedFileName, ref contentBytes);
+						WriteToFile(Server.MapPath("."), folder, strippedFileName, ref contentBytes);
 						if(postedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 						{
 							System.IO.File.Delete(Server.MapPath(strippedFileName));
@@ -457,7 +457,7 @@ namespace AFS.ServiceDesk
 					folder = "Mail";
 					break;
 			}
-			string typeDir = Server.MapPath("") + "\\" + folder;
+			string typeDir = Server.MapPath(".") + "\\" + folder;
 			string caseDir = typeDir + "\\" + Request.Params.Get("CASE");
 			if(!isInsideFolder(typeDir, caseDir))
 			{

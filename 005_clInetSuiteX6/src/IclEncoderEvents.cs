@@ -1,0 +1,24 @@
+namespace clInetSuiteX6
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Outgoing event interface of the component; its sink helper implements it. Only members that
+    /// code in this library calls through the interface are declared, and none is.
+    /// </summary>
+    public interface IclEncoderEvents
+    {
+    }
+
+    /// <summary>
+    /// Event interface of the coclass, implemented by its event provider. No code calls through it.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IclEncoderEvents_Event
+    {
+    }
+
+    [ComVisible(false)]
+    public delegate void IclEncoderEvents_OnProgressEventHandler(int progress, int total);
+}

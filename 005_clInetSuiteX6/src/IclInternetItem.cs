@@ -1,0 +1,14 @@
+namespace clInetSuiteX6
+{
+    /// <summary>
+    /// Only the members that code in this project calls through this interface are declared.
+    /// </summary>
+    public interface IclInternetItem
+    {
+        string url { get; set; }
+
+        string LocalFile { get; }
+
+        bool UseHttpRequest { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace clInetSuiteX6
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Event interface of the coclass, implemented by its event provider. No code calls through it.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IclPop3Events_Event
+    {
+    }
+}

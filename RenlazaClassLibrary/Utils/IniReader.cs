@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace RenlazaClassLibrary.Utils
+{
+	/// <summary>
+	/// Reads and writes values of an INI file. Section and key names are matched without regard
+	/// to case, as Windows does; a value that is not found gives the default.
+	/// </summary>
+	public class IniReader
+	{
+		private readonly string path;
+
+		public IniReader(string path)
+		{
+			this.path = path;
+		}
+
+		public string ReadValue(string section, string key, string defaultValue)
+		{
+			if (!File.Exists(path))
+				return defaultValue;
+			string current = null;
+			foreach (string raw in File.ReadAllLines(path, Encoding.Default))
+			{
+				string line = raw.Trim();
+				if (line.StartsWith("[") && line.EndsWith("]"))
+					current = line.Substring(1, line.Length - 2).Trim();
+				else if (current != null && current.Equals(section, StringComparison.OrdinalIgnoreCase) && line.IndexOf('=') > 0
+					&& line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
+					return line.Substring(line.IndexOf('=') + 1).Trim();
+			}
+			return defaultValue;
+		}
+
+		/// <summary>
+		/// Replaces the key's value, or adds the key (and its section) when it is missing. The
+		/// file is created when it does not exist.
+		/// </summary>
+		public void WriteValue(string section, string key, string value)
+		{
+			List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.Default)) : new List<string>();
+			int sectionEnd = -1;
+			bool inSection = false;
+			for (int i = 0; i < lines.Count; i++)
+			{
+				string line = lines[i].Trim();
+				if (line.StartsWith("[") && line.EndsWith("]"))
+				{
+					if (inSection)
+						break;
+					inSection = line.Substring(1, line.Length - 2).Trim().Equals(section, StringComparison.OrdinalIgnoreCase);
+					if (inSection)
+						sectionEnd = i + 1;
+				}
+				else if (inSection)
+				{
+					if (line.IndexOf('=') > 0 && line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
+					{
+						lines[i] = key + "=" + value;
+						File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+						return;
+					}
+					if (line.Length > 0)
+						sectionEnd = i + 1;
+				}
+			}
+			if (sectionEnd == -1)
+			{
+				lines.Add("[" + section + "]");
+				sectionEnd = lines.Count;
+			}
+			lines.Insert(sectionEnd, key + "=" + value);
+			File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+		}
+	}
+}
