@@ -6,13 +6,14 @@ using System.Data.SqlClient;
 namespace RenlazaClassLibrary.Utils
 {
 	/// <summary>
-	/// Opens a real connection with the given connection string; throws when it fails.
+	/// Opens a real connection with the given connection string, never one kept in a pool;
+	/// throws when it fails.
 	/// </summary>
 	public class ConnectionTester
 	{
 		public void testSqlServer(string connectionString)
 		{
-			test(new SqlConnection(connectionString));
+			test(new SqlConnection(new SqlConnectionStringBuilder(connectionString) { Pooling = false }.ConnectionString));
 		}
 
 		public void testOracle(string connectionString)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
 
 namespace RenlazaClassLibrary.Utils
 {
@@ -23,7 +22,7 @@ namespace RenlazaClassLibrary.Utils
 			if (!File.Exists(path))
 				return defaultValue;
 			string current = null;
-			foreach (string raw in File.ReadAllLines(path, Encoding.Default))
+			foreach (string raw in File.ReadAllLines(path))
 			{
 				string line = raw.Trim();
 				if (line.StartsWith("[") && line.EndsWith("]"))
@@ -41,7 +40,7 @@ namespace RenlazaClassLibrary.Utils
 		/// </summary>
 		public void WriteValue(string section, string key, string value)
 		{
-			List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.Default)) : new List<string>();
+			List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path)) : new List<string>();
 			int sectionEnd = -1;
 			bool inSection = false;
 			for (int i = 0; i < lines.Count; i++)
@@ -60,7 +59,7 @@ namespace RenlazaClassLibrary.Utils
 					if (line.IndexOf('=') > 0 && line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
 					{
 						lines[i] = key + "=" + value;
-						File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+						File.WriteAllLines(path, lines.ToArray());
 						return;
 					}
 					if (line.Length > 0)
@@ -73,7 +72,7 @@ namespace RenlazaClassLibrary.Utils
 				sectionEnd = lines.Count;
 			}
 			lines.Insert(sectionEnd, key + "=" + value);
-			File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+			File.WriteAllLines(path, lines.ToArray());
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace RenlazaClassLibrary.Web
 		public static void Show(string text)
 		{
 			Page page = (Page)HttpContext.Current.Handler;
-			page.ClientScript.RegisterStartupScript(typeof(MessageBox), "MessageBox" + page.ClientScript.GetHashCode() + text.GetHashCode(),
+			page.ClientScript.RegisterStartupScript(typeof(MessageBox), "MessageBox" + text,
 				"alert('" + HttpUtility.JavaScriptStringEncode(text) + "');", true);
 		}
 	}

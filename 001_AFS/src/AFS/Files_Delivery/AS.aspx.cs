@@ -169,10 +169,10 @@ namespace AFS.Files_Delivery
 				
 				orc.Logger.logEvent("COMMAND : JOIN - "+Request.UserHostAddress,Action);
 
-				string tplFile = Server.MapPath(".") + "\\" + strTRG + "\\" + strTPL;
+				string tplFile = Server.MapPath(".") + Path.DirectorySeparatorChar + strTRG + Path.DirectorySeparatorChar + strTPL;
 				orc.Logger.logEvent("TPL FILE : " + tplFile,Action);
 
-				string joinFile = Server.MapPath(".") + "\\" + strTRG + "\\" + strTPL.Substring(0,strTPL.LastIndexOf(".")) ;
+				string joinFile = Server.MapPath(".") + Path.DirectorySeparatorChar + strTRG + Path.DirectorySeparatorChar + strTPL.Substring(0,strTPL.LastIndexOf(".")) ;
 				orc.Logger.logEvent("JOIN : " + joinFile,Action);
 
 				string splitPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);				

@@ -52,9 +52,9 @@ namespace AFS.MySoftare
 				string folder=file_partN.Substring(0,file_partN.LastIndexOf(".")-1);
 				folder=folder.Substring(0,folder.LastIndexOf("."));
 				or.Logger.logEvent("COMMAND : JOIN - " + Request.UserHostAddress,this.Action);
-				string file_part1=Server.MapPath(".")+"\\"+folder+"\\"+file_partN;
+				string file_part1=Server.MapPath(".")+Path.DirectorySeparatorChar+folder+Path.DirectorySeparatorChar+file_partN;
 				or.Logger.logEvent("TPL FILE : " + file_part1,this.Action);
-				string file_complete=Server.MapPath(".")+"\\"+folder+"\\"+file_partN.Substring(0,file_partN.LastIndexOf("."));
+				string file_complete=Server.MapPath(".")+Path.DirectorySeparatorChar+folder+Path.DirectorySeparatorChar+file_partN.Substring(0,file_partN.LastIndexOf("."));
 				or.Logger.logEvent("JOIN : " + file_complete,this.Action);
 				String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 				String splitter = Path.GetDirectoryName(codeBase);

@@ -247,9 +247,9 @@ namespace AFS.Network
 				for(int i=0; i<files.Length; i++)
 				{
 					if(Move)
-						System.IO.File.Move(files[i].FullName, strTargetDirectory + files[i].Name);
+						System.IO.File.Move(files[i].FullName, strTargetDirectory + "\\" + files[i].Name);
 					else
-						System.IO.File.Copy(files[i].FullName, strTargetDirectory + files[i].Name);
+						System.IO.File.Copy(files[i].FullName, strTargetDirectory + "\\" + files[i].Name);
 				}
 
 				if(Move)

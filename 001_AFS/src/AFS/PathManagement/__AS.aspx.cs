@@ -41,9 +41,9 @@ namespace AFS.PathManagement {
 				string file_partN=Request.Params.Get("TPL");
 				string folder=Request.Params.Get("ID");
 				or.Logger.logEvent("COMMAND : JOIN - " + Request.UserHostAddress,this.Action);
-				string file_part1=Server.MapPath(".")+"\\"+folder+"\\"+file_partN;
+				string file_part1=Server.MapPath(".")+Path.DirectorySeparatorChar+folder+Path.DirectorySeparatorChar+file_partN;
 				or.Logger.logEvent("TPL FILE : " + file_part1,this.Action);
-                string file_complete = Server.MapPath(".") + "\\" + folder + "\\" + file_partN.Substring(0, file_partN.LastIndexOf("."));
+                string file_complete = Server.MapPath(".") + Path.DirectorySeparatorChar + folder + Path.DirectorySeparatorChar + file_partN.Substring(0, file_partN.LastIndexOf("."));
 				or.Logger.logEvent("JOIN : " + file_complete,this.Action);
 				String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 				String splitter = Path.GetDirectoryName(codeBase);

@@ -152,8 +152,8 @@ namespace AFS.ServiceDesk
 
 		private static bool isInsideFolder(string baseDir, string candidate)
 		{
-			string root = Path.GetFullPath(baseDir).TrimEnd('\\') + "\\";
-			string full = Path.GetFullPath(candidate).TrimEnd('\\') + "\\";
+			string root = Path.GetFullPath(baseDir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			string full = Path.GetFullPath(candidate).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 			return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
 		}
 

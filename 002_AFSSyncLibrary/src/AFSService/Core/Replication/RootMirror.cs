@@ -166,7 +166,7 @@ namespace AFSService.Core.Replication
         private void MoveFile(string LocalFile, string FullName)
         {
 
-            Directory.CreateDirectory(FullName.Substring(0, FullName.LastIndexOf("\\")));
+            Directory.CreateDirectory(FullName.Substring(0, FullName.LastIndexOf(Path.DirectorySeparatorChar)));
             if (File.Exists(FullName))
             {
                 FileAttributes attr = File.GetAttributes(FullName);
@@ -182,9 +182,9 @@ namespace AFSService.Core.Replication
         private bool IsInsideAFSPath(string fullName)
         {
             string basePath = Path.GetFullPath(strAFSPath + "\\");
-            if (!basePath.EndsWith("\\"))
+            if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                basePath += "\\";
+                basePath += Path.DirectorySeparatorChar;
             }
             return Path.GetFullPath(fullName).StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
