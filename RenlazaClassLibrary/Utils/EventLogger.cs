@@ -5,7 +5,8 @@ namespace RenlazaClassLibrary.Utils
 {
 	/// <summary>
 	/// Appends timestamped lines to a log file in a folder: one file a day unless a file name is
-	/// given. Throws when the line can't be written.
+	/// given. Throws when the line can't be written. A folder may be written the Windows way,
+	/// with backslashes.
 	/// </summary>
 	public class EventLogger
 	{
@@ -19,7 +20,7 @@ namespace RenlazaClassLibrary.Utils
 
 		public EventLogger(string directory, string fileName)
 		{
-			this.directory = directory;
+			this.directory = directory.Replace('\\', Path.DirectorySeparatorChar);
 			this.fileName = fileName;
 		}
 

@@ -6,7 +6,8 @@ namespace RenlazaClassLibrary.Utils
 {
 	/// <summary>
 	/// Reads and writes values of an INI file. Section and key names are matched without regard
-	/// to case, as Windows does; a value that is not found gives the default.
+	/// to case, as Windows does; a value that is not found gives the default. The path may be
+	/// written the Windows way, with backslashes.
 	/// </summary>
 	public class IniReader
 	{
@@ -14,15 +15,13 @@ namespace RenlazaClassLibrary.Utils
 
 		public IniReader(string path)
 		{
-			this.path = path;
+			this.path = path.Replace('\\', Path.DirectorySeparatorChar);
 		}
 
 		public string ReadValue(string section, string key, string defaultValue)
 		{
-			if (!File.Exists(path))
-				return defaultValue;
 			string current = null;
-			foreach (string raw in File.ReadAllLines(path))
+			foreach (string raw in ReadLines())
 			{
 				string line = raw.Trim();
 				if (line.StartsWith("[") && line.EndsWith("]"))
@@ -40,7 +39,7 @@ namespace RenlazaClassLibrary.Utils
 		/// </summary>
 		public void WriteValue(string section, string key, string value)
 		{
-			List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path)) : new List<string>();
+			List<string> lines = new List<string>(ReadLines());
 			int sectionEnd = -1;
 			bool inSection = false;
 			for (int i = 0; i < lines.Count; i++)
@@ -73,6 +72,26 @@ namespace RenlazaClassLibrary.Utils
 			}
 			lines.Insert(sectionEnd, key + "=" + value);
 			File.WriteAllLines(path, lines.ToArray());
+		}
+
+		/// <summary>
+		/// The file's lines, none when it does not exist. The file is opened without asking first
+		/// whether it exists, so that Mono's MONO_IOMAP can map a Windows path.
+		/// </summary>
+		private string[] ReadLines()
+		{
+			try
+			{
+				return File.ReadAllLines(path);
+			}
+			catch (FileNotFoundException)
+			{
+				return new string[0];
+			}
+			catch (DirectoryNotFoundException)
+			{
+				return new string[0];
+			}
 		}
 	}
 }
