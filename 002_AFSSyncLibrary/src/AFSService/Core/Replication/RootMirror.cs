@@ -132,6 +132,7 @@ namespace AFSService.Core.Replication
                 }
                 StreamReader sr = new StreamReader(webResponse.GetResponseStream());
                 string result = sr.ReadToEnd().Trim();
+                webResponse.Close();
                 return result;
             }
             catch (WebException ex)
