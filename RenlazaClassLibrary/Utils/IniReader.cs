@@ -34,8 +34,8 @@ namespace RenlazaClassLibrary.Utils
 		}
 
 		/// <summary>
-		/// Replaces the key's value, or adds the key (and its section) when it is missing. The
-		/// file is created when it does not exist.
+		/// Replaces the key's value (the key keeps its name as written), or adds the key (and its
+		/// section) when it is missing. The file is created when it does not exist.
 		/// </summary>
 		public void WriteValue(string section, string key, string value)
 		{
@@ -57,7 +57,7 @@ namespace RenlazaClassLibrary.Utils
 				{
 					if (line.IndexOf('=') > 0 && line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
 					{
-						lines[i] = key + "=" + value;
+						lines[i] = line.Substring(0, line.IndexOf('=')).Trim() + "=" + value;
 						File.WriteAllLines(path, lines.ToArray());
 						return;
 					}
