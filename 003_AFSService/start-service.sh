@@ -11,4 +11,4 @@ mkdir -p "$AFSPATH/bin"
 [ -f "$AFSPATH/bin/SyncService.conf" ] || cp SyncService.conf "$AFSPATH/bin/"
 export windir=$PWD MONO_IOMAP=all
 mono-service -d:"$PWD" -l:/tmp/afssync.lock ../bin/Debug/net48/AFSSynchronizationService.exe
-echo "sync service started (pid $(cat /tmp/afssync.lock)), logs in $PWD/logs"
+echo "sync service started, logs in $PWD/logs; stop it with: kill \$(cat /tmp/afssync.lock)"
