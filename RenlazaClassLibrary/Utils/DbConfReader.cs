@@ -9,7 +9,7 @@ namespace RenlazaClassLibrary.Utils
 	/// </summary>
 	public class DbConfReader
 	{
-		public const string FileName = "DbConf.ini";
+		private const string FileName = "DbConf.ini";
 		private readonly IniReader ini;
 
 		public DbConfReader(string appDir)

@@ -2,8 +2,8 @@
 // here. This small replacement has only what RootMirror calls, and does the real work with
 // System.Net: HEAD for the resource's date, GET into LocalFolder, TryCount tries, the proxy.
 using System;
-using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 
 namespace clInetSuiteX6
@@ -101,7 +101,6 @@ namespace clInetSuiteX6
 	public class DownLoadList
 	{
 		private readonly clMultiDownLoaderClass owner;
-		private readonly List<IclInternetItem> items = new List<IclInternetItem>();
 
 		internal DownLoadList(clMultiDownLoaderClass owner)
 		{
@@ -110,13 +109,11 @@ namespace clInetSuiteX6
 
 		public IclInternetItem Add()
 		{
-			DownloadItem item = new DownloadItem(owner);
-			items.Add(item);
-			return item;
+			return new DownloadItem(owner);
 		}
 	}
 
-	public class DownloadItem : IclInternetItem, IclDownloadItem
+	public class DownloadItem : IclInternetItem
 	{
 		private readonly clMultiDownLoaderClass owner;
 
@@ -135,7 +132,7 @@ namespace clInetSuiteX6
 		/// </summary>
 		public string LocalFile
 		{
-			get { return Path.Combine(owner.LocalFolder, Uri.UnescapeDataString(new Uri(url).Segments[new Uri(url).Segments.Length - 1])); }
+			get { return Path.Combine(owner.LocalFolder, Uri.UnescapeDataString(new Uri(url).Segments.Last())); }
 		}
 	}
 
