@@ -33,16 +33,24 @@ namespace Backend.Tests
 			Url = "http://127.0.0.1:" + port + "/afs/";
 			server = Process.Start(new ProcessStartInfo("bash", "\"" + Root + "/001_AFS/start-site.sh\" " + port + " \"" + Dir + "\" " + FreePort()) { UseShellExecute = false });
 			StartTds();
-			for (DateTime end = DateTime.Now.AddSeconds(90); ; Thread.Sleep(500))
+			try
 			{
-				try
+				for (DateTime end = DateTime.Now.AddSeconds(90); ; Thread.Sleep(500))
 				{
-					Get("_as.aspx");
-					break;
+					try
+					{
+						Get("_as.aspx");
+						break;
+					}
+					catch (Exception) when (DateTime.Now < end)
+					{
+					}
 				}
-				catch (Exception) when (DateTime.Now < end)
-				{
-				}
+			}
+			catch (Exception)
+			{
+				Dispose();
+				throw;
 			}
 		}
 
