@@ -24,10 +24,9 @@ namespace RenlazaClassLibrary.Utils
 			foreach (string raw in ReadLines())
 			{
 				string line = raw.Trim();
-				if (line.StartsWith("[") && line.EndsWith("]"))
-					current = line.Substring(1, line.Length - 2).Trim();
-				else if (current != null && current.Equals(section, StringComparison.OrdinalIgnoreCase) && line.IndexOf('=') > 0
-					&& line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
+				if (SectionName(line) != null)
+					current = SectionName(line);
+				else if (Is(current, section) && Is(KeyName(line), key))
 					return line.Substring(line.IndexOf('=') + 1).Trim();
 			}
 			return defaultValue;
@@ -45,19 +44,19 @@ namespace RenlazaClassLibrary.Utils
 			for (int i = 0; i < lines.Count; i++)
 			{
 				string line = lines[i].Trim();
-				if (line.StartsWith("[") && line.EndsWith("]"))
+				if (SectionName(line) != null)
 				{
 					if (inSection)
 						break;
-					inSection = line.Substring(1, line.Length - 2).Trim().Equals(section, StringComparison.OrdinalIgnoreCase);
+					inSection = Is(SectionName(line), section);
 					if (inSection)
 						sectionEnd = i + 1;
 				}
 				else if (inSection)
 				{
-					if (line.IndexOf('=') > 0 && line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
+					if (Is(KeyName(line), key))
 					{
-						lines[i] = line.Substring(0, line.IndexOf('=')).Trim() + "=" + value;
+						lines[i] = KeyName(line) + "=" + value;
 						File.WriteAllLines(path, lines.ToArray());
 						return;
 					}
@@ -72,6 +71,27 @@ namespace RenlazaClassLibrary.Utils
 			}
 			lines.Insert(sectionEnd, key + "=" + value);
 			File.WriteAllLines(path, lines.ToArray());
+		}
+
+		/// <summary>
+		/// The name in a trimmed "[section]" line; null for any other line.
+		/// </summary>
+		private static string SectionName(string line)
+		{
+			return line.StartsWith("[") && line.EndsWith("]") ? line.Substring(1, line.Length - 2).Trim() : null;
+		}
+
+		/// <summary>
+		/// The key of a "key=value" line; null for a line without one.
+		/// </summary>
+		private static string KeyName(string line)
+		{
+			return line.IndexOf('=') > 0 ? line.Substring(0, line.IndexOf('=')).Trim() : null;
+		}
+
+		private static bool Is(string name, string wanted)
+		{
+			return name != null && name.Equals(wanted, StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
