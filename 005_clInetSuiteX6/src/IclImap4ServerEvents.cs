@@ -4,15 +4,14 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Outgoing event interface of the component; its sink helper implements it. Only members that
-    /// code in this library calls through the interface are declared, and none is.
+    /// Outgoing event interface of the component; its sink helper implements it.
     /// </summary>
     public interface IclImap4ServerEvents
     {
     }
 
     /// <summary>
-    /// Event interface of the coclass, implemented by its event provider. No code calls through it.
+    /// Event interface of the coclass, implemented by its event provider.
     /// </summary>
     [ComVisible(false)]
     public interface IclImap4ServerEvents_Event

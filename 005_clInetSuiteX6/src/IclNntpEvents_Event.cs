@@ -4,7 +4,7 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Event interface of the coclass, implemented by its event provider. No code calls through it.
+    /// Event interface of the coclass, implemented by its event provider.
     /// </summary>
     [ComVisible(false)]
     public interface IclNntpEvents_Event

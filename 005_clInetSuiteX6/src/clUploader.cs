@@ -1,7 +1,7 @@
 namespace clInetSuiteX6
 {
     /// <summary>
-    /// Coclass interface of clUploaderClass. No code calls through it.
+    /// Coclass interface of clUploaderClass.
     /// </summary>
     public interface clUploader
     {

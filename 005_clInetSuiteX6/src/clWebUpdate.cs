@@ -1,7 +1,7 @@
 namespace clInetSuiteX6
 {
     /// <summary>
-    /// Coclass interface of clWebUpdateClass. No code calls through it.
+    /// Coclass interface of clWebUpdateClass.
     /// </summary>
     public interface clWebUpdate
     {
