@@ -69,7 +69,7 @@ namespace Backend.Tests
 		{
 			Assert.StartsWith("True", site.Upload("Network/_AS.aspx?UPLOAD=1&FOLDER=Maps&CONS=1", "a.txt", "a"));
 			Assert.StartsWith("True", site.Upload("Network/_AS.aspx?UPLOAD=1&FOLDER=Maps&CONS=1", "b.map", "b"));
-			Assert.StartsWith("a.txt | \n", site.Get("Network/_AS.aspx?LIST=1&FOLDER=Maps&EXT=*.txt"));
+			Assert.StartsWith("a.txt | <", site.Get("Network/_AS.aspx?LIST=1&FOLDER=Maps&EXT=*.txt"));
 
 			Assert.StartsWith("True", site.Get("Network/_AS.aspx?TRANSFER=1&TYPESRC=Maps&CONSSRC=1&TYPETGT=Archive&CONSTGT=1&SST=s"));
 			Assert.True(File.Exists(site.PathOf("Network/Archive/a.txt")));
@@ -119,7 +119,7 @@ namespace Backend.Tests
 			Assert.StartsWith("True", site.Upload("Countable_Support/_AS.aspx?SST=s", "ledger.csv", "1;2"));
 			Assert.StartsWith("True", site.Upload("Countable_Support/_AS.aspx?SST=s", "notes.txt", "n"));
 			Assert.Contains("ledger.csv | ", site.Get("Countable_Support/_AS.aspx?LIST=1"));
-			Assert.StartsWith("ledger.csv | \n", site.Get("Countable_Support/_AS.aspx?LIST=1&EXT=*.csv"));
+			Assert.StartsWith("ledger.csv | <", site.Get("Countable_Support/_AS.aspx?LIST=1&EXT=*.csv"));
 
 			Assert.StartsWith("TRUE", site.Get("Countable_Support/_AS.aspx?DEL=1&FILE=ledger.csv"));
 			Assert.False(File.Exists(site.PathOf("Countable_Support/ledger.csv")));

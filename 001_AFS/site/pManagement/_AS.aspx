@@ -7,7 +7,6 @@ protected override void OnLoad(EventArgs e) { ((IPostBackDataHandler)FileName).L
 <body>
 <form id="Form1" method="post" enctype="multipart/form-data" runat="server">
 <input id="FileName" type="file" runat="server" />
-<asp:Button id="btnPostFile" runat="server" Text="Upload" />
 </form>
 </body>
 </html>
