@@ -8,7 +8,7 @@ using System.Net;
 
 namespace clInetSuiteX6
 {
-	public class clMultiDownLoaderClass : IclMultiDownLoaderEvents_Event
+	public class clMultiDownLoaderClass
 	{
 		public clMultiDownLoaderClass()
 		{
