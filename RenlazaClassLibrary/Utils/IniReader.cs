@@ -24,8 +24,9 @@ namespace RenlazaClassLibrary.Utils
 			foreach (string raw in ReadLines())
 			{
 				string line = raw.Trim();
-				if (SectionName(line) != null)
-					current = SectionName(line);
+				string name = SectionName(line);
+				if (name != null)
+					current = name;
 				else if (Is(current, section) && Is(KeyName(line), key))
 					return line.Substring(line.IndexOf('=') + 1).Trim();
 			}
@@ -44,11 +45,12 @@ namespace RenlazaClassLibrary.Utils
 			for (int i = 0; i < lines.Count; i++)
 			{
 				string line = lines[i].Trim();
-				if (SectionName(line) != null)
+				string name = SectionName(line);
+				if (name != null)
 				{
 					if (inSection)
 						break;
-					inSection = Is(SectionName(line), section);
+					inSection = Is(name, section);
 					if (inSection)
 						sectionEnd = i + 1;
 				}
