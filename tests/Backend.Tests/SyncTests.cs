@@ -27,10 +27,10 @@ namespace Backend.Tests
 			Configure(site.Url.Replace("afs/", ""));
 		}
 
-		private void Configure(string parent)
+		private void Configure(string parent, string sync = "syncNow=true")
 		{
 			File.WriteAllText(Path.Combine(secondary, "bin", "SyncService.conf"),
-				"[AFSNET]\noutPort=8090\n[SYNC]\nroot=false\nparent=" + parent + "\nparentVirtualDir=afs\nsyncNow=true\nretries=2\nagmconFile=agmcon.txt\nignoreDir=\\Docs\\sub;\n");
+				"[AFSNET]\noutPort=8090\n[SYNC]\nroot=false\nparent=" + parent + "\nparentVirtualDir=afs\n" + sync + "\nretries=2\nagmconFile=agmcon.txt\nignoreDir=\\Docs\\sub;\n");
 		}
 
 		private string Mirrored(string relative)
@@ -79,6 +79,25 @@ namespace Backend.Tests
 			sync.OnStop();
 			Assert.Equal("second", File.ReadAllText(Mirrored("Docs/changing.txt")));
 			Assert.Equal("kept", File.ReadAllText(Mirrored("Docs/steady.txt")));
+		}
+
+		[Fact]
+		public void TheTimerSyncsAfterTheIntervalInMinutes()
+		{
+			Environment.SetEnvironmentVariable("windir", windir);
+			Configure(site.Url.Replace("afs/", ""), "syncNow=false\nsyncInterval=0.05");
+			Sync sync = new Sync();
+			sync.OnStart(null);
+			try
+			{
+				Assert.False(File.Exists(Mirrored("Docs/guide.txt")));
+				// the site's own files come last in its tree list
+				Assert.True(Site.WaitFor(() => File.Exists(Mirrored("Docs/guide.txt")) && File.Exists(Mirrored("RenlazaSplitterNET.exe")) && File.Exists(Mirrored("RenlazaSplitterNET.pdb"))));
+			}
+			finally
+			{
+				sync.OnStop();
+			}
 		}
 
 		[Fact]

@@ -28,7 +28,7 @@ namespace AFSSyncLibrary
         }
         public static void WriteLine(TraceLevel Level, string strText, params object[] Aditional)
         {
-            LoggerFile.logEvent("AFS", string.Format(Level.ToString() + " | " + strText, Aditional));
+            LoggerFile.logEvent("AFS", Level.ToString() + " | " + (Aditional.Length > 0 ? string.Format(strText, Aditional) : strText));
         }
         public static void WriteException(Exception ex)
         {

@@ -41,7 +41,7 @@ namespace AFSService.Core.Replication
             intOutPort = outPort;
             strAFSPath = AFSPath.Trim();
             strAgmconFile = agmconFile.Trim();
-            setSyncTimer(TimeSpan.FromHours(SyncIntervalinMinutes).TotalMilliseconds);
+            setSyncTimer(TimeSpan.FromMinutes(SyncIntervalinMinutes).TotalMilliseconds);
             AFSParentVirtualDirectory = ParentVD;
             excludeDirs = excludePaths.Replace('\\', '/').ToLower().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);           
             if (excludeDirs != null && excludeDirs.Length > 0)
@@ -194,6 +194,8 @@ namespace AFSService.Core.Replication
             if (!runnig)
             {
                 runnig = true;
+                try
+                {
                 if (!this.isAFSRoot)
                 {
                     AFSSyncLibrary.Logger.WriteInfo(" !isAFSRoot Inciando sincronizacion de archivos. Desde '{0}' Hasta '{1}'", strAFSParent + "/" + AFSParentVirtualDirectory, strAFSPath);
@@ -303,7 +305,11 @@ namespace AFSService.Core.Replication
 
                 }
                 AFSSyncLibrary.Logger.WriteInfo("Finalizando sincronizacion de archivos ....");
-                runnig = false;
+                }
+                finally
+                {
+                    runnig = false;
+                }
             }
         }
         private void updateAgent(string strAgentAddress, string strLocalPath)
@@ -319,7 +325,7 @@ namespace AFSService.Core.Replication
 
             if (af != null)
             {
-                if (!ficheroLocal.Exists || af.Date > ficheroLocal.LastAccessTime)
+                if (!ficheroLocal.Exists || af.Date > ficheroLocal.LastWriteTime)
                 {
 
                     this.mdc.Start(item, false);
