@@ -486,8 +486,34 @@ namespace clInetSuiteX6
 			m_ConnectionPointContainer = ((IConnectionPointContainer)(obj));
 		}
 
+		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclImap4Events_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclImap4Events_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -796,6 +796,31 @@ namespace clInetSuiteX6
         }
 
         /// <summary>
+        /// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+        /// and so does the garbage collector for a provider that was never disposed.
+        /// </summary>
+        ~IclMultiUploaderEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (IclMultiUploaderEvents_SinkHelper sink in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Runs the finalization cleanup now, then suppresses the finalizer so that cleanup does
         /// not run a second time.
         /// </summary>

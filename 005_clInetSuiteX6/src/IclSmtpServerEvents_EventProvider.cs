@@ -81,6 +81,31 @@ namespace clInetSuiteX6 {
             this.m_ConnectionPointContainer = ((IConnectionPointContainer)(container));
         }
         
+        /// <summary>
+        /// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+        /// and so does the garbage collector for a provider that was never disposed.
+        /// </summary>
+        ~IclSmtpServerEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (IclSmtpServerEvents_SinkHelper sink in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
         public void Dispose() {
             typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);

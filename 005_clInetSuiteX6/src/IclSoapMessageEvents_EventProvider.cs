@@ -411,6 +411,31 @@ namespace clInetSuiteX6
         }
 
         /// <summary>
+        /// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+        /// and so does the garbage collector for a provider that was never disposed.
+        /// </summary>
+        ~IclSoapMessageEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (IclSoapMessageEvents_SinkHelper sink in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Runs the finalization cleanup now and suppresses the finalizer so it does not run twice.
         /// </summary>
         public void Dispose()

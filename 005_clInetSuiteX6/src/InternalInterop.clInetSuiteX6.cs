@@ -1051,6 +1051,31 @@ namespace clInetSuiteX6
         }
 
         /// <summary>
+        /// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+        /// and so does the garbage collector for a provider that was never disposed.
+        /// </summary>
+        ~IclMultiDownLoaderEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (IclMultiDownLoaderEvents_SinkHelper sink in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Reflection's Invoke dispatches virtually, so this runs the most derived Finalize
         /// override on this instance. SuppressFinalize then stops the garbage collector from
         /// running that finalizer a second time.

@@ -742,6 +742,31 @@ namespace clInetSuiteX6
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         
+        /// <summary>
+        /// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+        /// and so does the garbage collector for a provider that was never disposed.
+        /// </summary>
+        ~IclSmtpEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (IclSmtpEvents_SinkHelper sink in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
         public void Dispose()
         {
             // Invoking Finalize through reflection dispatches virtually, so this runs whatever
@@ -1218,6 +1243,31 @@ namespace clInetSuiteX6
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         
+        /// <summary>
+        /// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+        /// and so does the garbage collector for a provider that was never disposed.
+        /// </summary>
+        ~IclInternetConnectionEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (IclInternetConnectionEvents_SinkHelper sink in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
         public void Dispose()
         {
             // As in the SMTP provider, the reflective call reaches this type's finalizer, and

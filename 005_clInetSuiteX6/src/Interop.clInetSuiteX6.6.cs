@@ -107,7 +107,7 @@ namespace clInetSuiteX6
 			}
 		}
 
-		public void OnRedirect(string url, bool canRedirect, bool handled)
+		public void OnRedirect(ref string url, ref bool canRedirect, ref bool handled)
 		{
 			if (this.m_OnRedirectDelegate != null)
 			{
@@ -115,7 +115,7 @@ namespace clInetSuiteX6
 			}
 		}
 
-		public void OnAuthenticate(string authorization, string userName, string password, string domain, string scheme, string realm, bool handled)
+		public void OnAuthenticate(ref string authorization, ref string userName, ref string password, ref string domain, ref string scheme, ref string realm, ref bool handled)
 		{
 			if (this.m_OnAuthenticateDelegate != null)
 			{
@@ -887,8 +887,34 @@ namespace clInetSuiteX6
 			this.m_ConnectionPointContainer = (IConnectionPointContainer)connectionPointContainer;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclHttpEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclHttpEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 
@@ -1194,8 +1220,34 @@ namespace clInetSuiteX6
 			this.m_ConnectionPointContainer = (IConnectionPointContainer)connectionPointContainer;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclPop3ServerEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclPop3ServerEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 

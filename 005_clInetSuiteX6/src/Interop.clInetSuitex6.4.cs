@@ -500,10 +500,36 @@ namespace clInetSuiteX6 {
 
 
 		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclWebUpdateEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclWebUpdateEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// Only suppresses finalization. Advised sinks stay connected until each handler is
 		/// removed.
 		/// </summary>
 		public void Dispose() {
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -799,10 +825,36 @@ namespace clInetSuiteX6 {
 
 
 		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclHttpMailEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclHttpMailEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// Only suppresses finalization. Advised sinks stay connected until their handlers are
 		/// removed.
 		/// </summary>
 		public void Dispose() {
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

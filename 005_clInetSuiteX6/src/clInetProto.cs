@@ -845,6 +845,31 @@ namespace clInetSuiteX6
 
 	
 		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclSmtpRelayEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclSmtpRelayEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// Calls Finalize directly, then SuppressFinalize so the runtime does not run the finalizer
 		/// a second time.
 		/// </summary>
@@ -963,6 +988,31 @@ namespace clInetSuiteX6
 		}
 
 	
+		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclEncoderEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclEncoderEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
 		public void Dispose()
 		{
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);

@@ -602,6 +602,31 @@ namespace clInetSuiteX6
 		}
 
 		/// <summary>
+		/// Unadvises every sink still attached and releases the connection point. Dispose runs it,
+		/// and so does the garbage collector for a provider that was never disposed.
+		/// </summary>
+		~IclUploaderEvents_EventProvider()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (IclUploaderEvents_SinkHelper sink in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+						m_ConnectionPoint = null;
+						m_aEventSinkHelpers = null;
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// Runs Finalize's cleanup now, then suppresses finalization so that cleanup does not run a
 		/// second time at collection.
 		/// </summary>
