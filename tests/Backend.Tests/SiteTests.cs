@@ -129,7 +129,9 @@ namespace Backend.Tests
 		public void CountableSupportDenyListedExtensionIsNotWritten()
 		{
 			site.Upload("Countable_Support/_AS.aspx?SST=s", "page.aspx", "<%@ Page %>");
+			site.Upload("Countable_Support/_AS.aspx?SST=s", "PAGE2.ASPX", "<%@ Page %>");
 			Assert.False(File.Exists(site.PathOf("Countable_Support/page.aspx")));
+			Assert.False(File.Exists(site.PathOf("Countable_Support/PAGE2.ASPX")));
 		}
 
 		[Fact]
@@ -142,6 +144,8 @@ namespace Backend.Tests
 			Assert.StartsWith("No subio!!!", site.Upload("MySoftware/_AS.aspx?X=999&HASH=" + hash, "wrong.msi", content));
 			Assert.False(File.Exists(site.PathOf("MySoftware/wrong.msi")));
 			Assert.StartsWith("El tama", site.Upload("MySoftware/_AS.aspx?X=" + x + "&HASH=BAD", "other.msi", content));
+			Assert.StartsWith("True", site.Upload("MySoftware/_AS.aspx?X=" + x + "&HASH=" + hash, "uploadfile.afstest", content));
+			Assert.False(File.Exists(site.PathOf("MySoftware/uploadfile.afstest")));
 
 			Assert.Contains("setup.msi & " + content.Length + " & ", site.Get("MySoftware/_AS.aspx?LIST=1"));
 			Assert.StartsWith("copy.msi | \n", site.Get("MySoftware/_AS.aspx?LIST=1&EXT=copy.*"));
@@ -178,10 +182,14 @@ namespace Backend.Tests
 			Assert.StartsWith("True", site.Upload("Files_Delivery/_AS.aspx?X=" + Site.XCode(log.Length) + "&HASH=" + Site.Hash(log), "drop.zip.001", log));
 			Assert.True(File.Exists(site.PathOf("Files_Delivery/drop/drop.zip.001")));
 			Assert.StartsWith("No subio!!!", site.Upload("Files_Delivery/_AS.aspx?X=999&HASH=" + Site.Hash(log), "late.zip.001", log));
+			Assert.StartsWith("True", site.Upload("Files_Delivery/_AS.aspx?X=" + Site.XCode(log.Length) + "&HASH=" + Site.Hash(log), "uploadfile.afstest", log));
+			Assert.False(File.Exists(site.PathOf("Files_Delivery/uploadfile.afstest")));
 			Assert.StartsWith("TRUE", site.Get("Files_Delivery/_AS.aspx?FILE=drop.zip&DIR=drop&HASH=" + Site.Hash(Encoding.Default.GetBytes("drop.zip"))));
 			Assert.False(Directory.Exists(site.PathOf("Files_Delivery/drop")));
 
-			Assert.StartsWith("TRUE", site.Get("Files_Delivery/_AS.aspx?DEL=TRUE&PATH=host1"));
+			Assert.False(site.Get("Files_Delivery/_AS.aspx?DEL=TRUE&PATH=host1").StartsWith("TRUE"));
+			Assert.True(Directory.Exists(site.PathOf("Files_Delivery/ASDLogs/host1")));
+			Assert.StartsWith("TRUE", site.Get("Files_Delivery/_AS.aspx?DEL=TRUE&PATH=host1&SST=s"));
 			Assert.False(Directory.Exists(site.PathOf("Files_Delivery/ASDLogs/host1")));
 		}
 
@@ -195,6 +203,11 @@ namespace Backend.Tests
 
 			Assert.StartsWith("No subio!!!", site.Upload("agente/Agente.aspx?X=999", "other.txt", content));
 			Assert.Empty(Directory.GetFiles(site.PathOf("agente/main"), "other_*.txt"));
+
+			response = site.PostFile("agente/Agente.aspx?X=" + Site.XCode(content.Length), "page.ASPX", content);
+			Assert.False(response.Headers.Contains("RenlazaLinux"));
+			Assert.DoesNotContain("Subio", response.Content.ReadAsStringAsync().Result);
+			Assert.Empty(Directory.GetFiles(site.PathOf("agente/main"), "page_*"));
 		}
 
 		[Fact]
@@ -204,8 +217,8 @@ namespace Backend.Tests
 			Assert.True(Directory.Exists(site.PathOf("Files_Delivery/IMAGES")));
 			Assert.True(Directory.Exists(site.PathOf("Files_Delivery/NewDrop")));
 
-			Assert.ThrowsAny<Exception>(() => site.Get("Countable_Support/_AS.aspx?DEL=1"));
-			Assert.Contains("AFS0000000000000000", site.Log());
+			Assert.ThrowsAny<Exception>(() => site.Get("Missing.aspx"));
+			Assert.Contains("AFS0000000000000000 | The file '/afs/Missing.aspx' does not exist.", site.Log());
 		}
 	}
 }

@@ -75,7 +75,7 @@ namespace AFS {
 		
 		private bool IsAllowDir(string Subdir)
 		{
-			bool bAllow = Allow(Subdir, omitDirectoryList);
+			bool bAllow = Allow(Subdir, Array.ConvertAll(omitDirectoryList, d => Path.DirectorySeparatorChar + d));
 			return bAllow;
 		}
 		

@@ -99,7 +99,7 @@ namespace agente
 			if(isAValidExtension(strPath))
 			{
 				string file=strPath.Substring(strPath.LastIndexOf(Path.DirectorySeparatorChar)+1);
-				file=file.Substring(0,file.LastIndexOf("."))+"_"+GetDateString()+file.Substring(file.LastIndexOf("."));
+				file=Path.GetFileNameWithoutExtension(file)+"_"+GetDateString()+Path.GetExtension(file);
 				strPath=strPath.Substring(0,strPath.LastIndexOf(Path.DirectorySeparatorChar))+"\\main\\"+file;
 			FileStream newFile = new FileStream(strPath, FileMode.Create);
 
@@ -109,7 +109,8 @@ namespace agente
 			// Close file
 			newFile.Close();
 			}
-
+			else
+				throw new UnauthorizedAccessException("File extension denied : " + Path.GetFileName(strPath));
 			
 		}
 		
@@ -135,7 +136,7 @@ namespace agente
 
 			for(int i=0; i<extensions.Count; i++)
 			{
-				if((extensions[i]).ToString().Equals(ext.Trim()))
+				if((extensions[i]).ToString().Equals(ext.Trim(), StringComparison.OrdinalIgnoreCase))
 				{
 					return false;
 				}
@@ -149,7 +150,7 @@ namespace agente
       
 			toTokenize = toTokenize.Trim();
 
-			while (toTokenize.IndexOf(separator) > 0) 
+			while (toTokenize.IndexOf(separator) >= 0) 
 			{
 				string removed = toTokenize.Substring(0, toTokenize.IndexOf(separator));
 				arrayList.Add(removed.Trim());

@@ -39,7 +39,7 @@ namespace agente
 
 		public static String getLanguageFile()
 		{
-			String file = getAppDir() + "\\Languages\\" + getDefaultLanguage();
+			String file = getAppDir().Remove(0,5).TrimStart('\\') + "\\Languages\\" + getDefaultLanguage();
 			return file;
 		}
 

@@ -137,7 +137,7 @@ namespace AFS.AFS
 			ArrayList extensions = TokenizeString(exts, ",");
 			for(int i=0; i<extensions.Count; i++)
 			{
-				if(extensions[i].ToString().Equals(strExt.Trim()))
+				if(extensions[i].ToString().Equals(strExt.Trim(), StringComparison.OrdinalIgnoreCase))
 				{
 					return false;
 				}
@@ -152,7 +152,7 @@ namespace AFS.AFS
 
 			toTokenize = toTokenize.Trim();
 
-			while (toTokenize.IndexOf(separator) > 0)
+			while (toTokenize.IndexOf(separator) >= 0)
 			{
 				temp = toTokenize.Substring(0,toTokenize.IndexOf(separator));
 				tokens.Add(temp.Trim());
@@ -160,6 +160,16 @@ namespace AFS.AFS
 			}
 			tokens.Add(toTokenize.Trim());
 			return tokens;
+		}
+
+		/// <summary>
+		/// Verifica que la ruta quede dentro de la carpeta base.
+		/// </summary>
+		public bool isInsideFolder(String baseDir, String candidate)
+		{
+			String root = Path.GetFullPath(baseDir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			String full = Path.GetFullPath(candidate).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public String getTotalUrl(HttpRequest Request)

@@ -125,11 +125,13 @@ namespace AFS.AgentSetup
 			if(orc.isAValidExtension(strPath))
 			{
 				// Create a file
-				FileStream newFile = new FileStream(strPath, FileMode.Create);
-				// Write data to the file
-				newFile.Write(Buffer, 0, Buffer.Length);
-				// Close file
-				newFile.Close();
+				using(FileStream newFile = new FileStream(strPath, FileMode.Create))
+				{
+					// Write data to the file
+					newFile.Write(Buffer, 0, Buffer.Length);
+					// Close file
+					newFile.Close();
+				}
 				orc.Logger.logEvent("FILE UPLOADED : "+strPath+" - "+ Request.UserHostAddress,Action);
 			}
 			else

@@ -186,7 +186,7 @@ namespace AFS.CMDB
 						WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 					
 						if(FileName.PostedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
-							File.Delete(Server.MapPath(strFileName));
+							File.Delete(Server.MapPath(".") + "\\" + folder + strFileName);
 
 						Response.Output.Write("True\n");
 					}
@@ -214,7 +214,7 @@ namespace AFS.CMDB
 
 							WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 							if(Request.Files[0].FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
-								File.Delete(Server.MapPath(strFileName));
+								File.Delete(Server.MapPath(".") + "\\" + folder + strFileName);
 
 							Response.Output.Write("True\n");
 						}
@@ -234,17 +234,20 @@ namespace AFS.CMDB
 			{
 				string newPath = Path + "\\" + folder + strFileName;
 				String strDirectory = Path + "\\" + folder;
+				if(!this.or.isInsideFolder(Path, newPath))
+					throw new ArgumentException("Invalid FOLDER or CONS");
 
 				if(!System.IO.Directory.Exists(strDirectory))
 					System.IO.Directory.CreateDirectory(strDirectory);
 
-				FileStream newFile = new FileStream(newPath, FileMode.Create);
-
-				// Write data to the file
-				newFile.Write(Buffer,0,Buffer.Length);
-				
-				// Close file
-				newFile.Close();
+				using(FileStream newFile = new FileStream(newPath, FileMode.Create))
+				{
+					// Write data to the file
+					newFile.Write(Buffer,0,Buffer.Length);
+					
+					// Close file
+					newFile.Close();
+				}
 				this.or.Logger.logEvent("FILE UPLOADED : " + folder + strFileName + " - " + Request.UserHostAddress, Action);
 			}
 			else
@@ -268,6 +271,8 @@ namespace AFS.CMDB
 		private void listFiles()
 		{
 			String strCarpetaBase = "CI";
+			if(!this.or.isInsideFolder(Server.MapPath(".") + "\\" + strCarpetaBase, Server.MapPath(".") + "\\" + strCarpetaBase + "\\" + Request.Params.Get("CONS")))
+				throw new ArgumentException("Invalid CONS");
 			Response.Output.Write(this.or.listFiles(Server.MapPath(".") + "\\" + strCarpetaBase + "\\" + Request.Params.Get("CONS"), "*"));
 			this.or.Logger.logEvent("FILES LISTED", Action);
 		}
@@ -281,6 +286,11 @@ namespace AFS.CMDB
 			this.or.Logger.logEvent("Deleting File : " + path + "\\" + folder + strFileToDelete, Action);
 			try
 			{
+				if(!this.or.isInsideFolder(path, path + "\\" + folder + strFileToDelete))
+				{
+					this.or.Logger.logEvent("FILE DELETE DENIED : " + folder + strFileToDelete + " - " + Request.UserHostAddress, Action);
+					return;
+				}
 				File.Delete(path + "\\" + folder + strFileToDelete);
 				this.or.Logger.logEvent("FILE DELETED : " + folder + strFileToDelete + " - " + Request.UserHostAddress, Action);
 				Response.Output.Write("True\n");

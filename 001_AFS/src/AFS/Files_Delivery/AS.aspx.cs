@@ -169,10 +169,10 @@ namespace AFS.Files_Delivery
 				
 				orc.Logger.logEvent("COMMAND : JOIN - "+Request.UserHostAddress,Action);
 
-				string tplFile = Server.MapPath(".") + Path.DirectorySeparatorChar + strTRG + Path.DirectorySeparatorChar + strTPL;
+				string tplFile = GetPathInFolder(Server.MapPath("."), strTRG + Path.DirectorySeparatorChar + strTPL);
 				orc.Logger.logEvent("TPL FILE : " + tplFile,Action);
 
-				string joinFile = Server.MapPath(".") + Path.DirectorySeparatorChar + strTRG + Path.DirectorySeparatorChar + strTPL.Substring(0,strTPL.LastIndexOf(".")) ;
+				string joinFile = GetPathInFolder(Server.MapPath("."), strTRG + Path.DirectorySeparatorChar + strTPL.Substring(0,strTPL.LastIndexOf(".")));
 				orc.Logger.logEvent("JOIN : " + joinFile,Action);
 
 				string splitPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);				
@@ -195,7 +195,7 @@ namespace AFS.Files_Delivery
 			else if (VerifyDeletePath())
 			{
 			  orc.Logger.logEvent("COMMAND : STARTING FOLDER REMOVE - FROM : " + Request.UserHostAddress, Action);			  
-				if (VerifyDeletePath()) // verifica el Security Code
+				if (verifyFile()) // verifica el Security Code
 				{
 				  orc.Logger.logEvent("FOLDER VERIFIED - REQUEST FROM : " + Request.UserHostAddress, Action);
 				  DeleteFolder();					
@@ -248,7 +248,7 @@ namespace AFS.Files_Delivery
 						orc.Logger.logEvent("FILE PATH : " + RutaCarpetaDestino,Action);
 						WriteToFile(RutaCarpetaDestino,ref Buffer);					
 						string NewHash = global::AFS.classes.AFS_Controller.GetController().GetMD5FileString(RutaCarpetaDestino);
-						if (Request["HASH"].Equals(NewHash.ToUpper()))
+						if (NewHash.Equals(Request["HASH"], StringComparison.OrdinalIgnoreCase))
 							Response.Output.Write("TRUE\n");
 						else
 						{
@@ -320,13 +320,13 @@ namespace AFS.Files_Delivery
 							orc.Logger.logEvent("FILE PATH : "+nFileName,Action);
 							WriteToFile(nFileName,ref myData);
 							 
+							string MD5Check=AFS_Controller.GetController().GetMD5FileString(nFileName);
 							if((nFileName.Substring(nFileName.LastIndexOf(".")).ToUpper()).Equals(".AFSTEST"))
 							{
-								File.Delete( Server.MapPath(nFileName) );
+								File.Delete(nFileName);
 							}
 							
-							string MD5Check=AFS_Controller.GetController().GetMD5FileString(nFileName);
-							if(Request.Params.Get("HASH").Equals(MD5Check.ToUpper()) || (nFileName.Substring(nFileName.LastIndexOf(".")).ToUpper()).Equals(".EXE"))
+							if(Request.Params.Get("HASH").Equals(MD5Check, StringComparison.OrdinalIgnoreCase) || (nFileName.Substring(nFileName.LastIndexOf(".")).ToUpper()).Equals(".EXE"))
 							{
 								Response.Output.Write("True\n");
 							}
@@ -397,14 +397,14 @@ namespace AFS.Files_Delivery
 							orc.Logger.logEvent("FILE PATH : "+nFileName,Action);
 							WriteToFile(nFileName,ref myData);
 							
+							string MD5Check=AFS_Controller.GetController().GetMD5FileString(nFileName);
 							if((nFileName.Substring(nFileName.LastIndexOf(".")).ToUpper()).Equals(".AFSTEST"))
 							{
-								File.Delete( Server.MapPath(nFileName) );
+								File.Delete(nFileName);
 							}
 							
 
-							string MD5Check=AFS_Controller.GetController().GetMD5FileString(nFileName);
-							if(Request.Params.Get("HASH").Equals(MD5Check.ToUpper()) || (nFileName.Substring(nFileName.LastIndexOf(".")).ToUpper()).Equals(".EXE"))
+							if(Request.Params.Get("HASH").Equals(MD5Check, StringComparison.OrdinalIgnoreCase) || (nFileName.Substring(nFileName.LastIndexOf(".")).ToUpper()).Equals(".EXE"))
 							{
 								Response.Output.Write("True\n");
 							}
@@ -468,7 +468,7 @@ namespace AFS.Files_Delivery
 				else
 				{
 					Directort = Request["DIR"];		
-					Ruta = Server.MapPath(Directort);
+					Ruta = GetPathInFolder(Server.MapPath("."), Server.MapPath(Directort));
 				}
 
 				FileManager.deleteDirectory(Ruta);

@@ -173,7 +173,7 @@ namespace AFS.Metrix
 		#region delete files
 		private void DeleteFile()
 		{
-			String file = Request["FILE"].ToString();
+			String file = Request["FILE"];
 			try
 			{
 				string fileToDelete = string.Empty;
@@ -181,6 +181,8 @@ namespace AFS.Metrix
 				if (!string.IsNullOrEmpty(file))
 				{
 					fileToDelete = System.IO.Path.Combine(Server.MapPath("~/Countable_Support"), file);
+					if (!this.or.isInsideFolder(Server.MapPath("~/Countable_Support"), fileToDelete))
+						throw new UnauthorizedAccessException("Path outside of the folder: " + file);
 					FileManager.DeleteFile(fileToDelete);
 					this.or.Logger.logEvent(string.Format("DELETE FILE : {0} - SUCCESSFUL", file), Action);
 					Response.Output.Write("TRUE\n");

@@ -56,6 +56,11 @@ namespace AFS.MySoftare
 				or.Logger.logEvent("TPL FILE : " + file_part1,this.Action);
 				string file_complete=Server.MapPath(".")+Path.DirectorySeparatorChar+folder+Path.DirectorySeparatorChar+file_partN.Substring(0,file_partN.LastIndexOf("."));
 				or.Logger.logEvent("JOIN : " + file_complete,this.Action);
+				if(!or.isInsideFolder(Server.MapPath("."), file_part1) || !or.isInsideFolder(Server.MapPath("."), file_complete))
+				{
+					or.Logger.logEvent("JOIN DENIED : " + file_complete,this.Action);
+					return;
+				}
 				String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 				String splitter = Path.GetDirectoryName(codeBase);
 				splitter=splitter.Substring(0,splitter.Length-4)+"\\RenlazaSplitterNET.exe";
@@ -191,9 +196,9 @@ namespace AFS.MySoftare
 							//Retract the filename from the HttpPostedFile
 							string strFileName = Path.GetFileName(myFile.FileName); 
 
-							if(!strFileName.Substring(strFileName.LastIndexOf(".")).ToUpper().Equals(".EXE"))
+							if(!Path.GetExtension(strFileName).ToUpper().Equals(".EXE"))
 							{
-								if(strFileName.Substring(strFileName.LastIndexOf(".")).ToUpper().Equals(".AFSTEST"))
+								if(Path.GetExtension(strFileName).ToUpper().Equals(".AFSTEST"))
 								{
 									strFileName=Server.MapPath(strFileName);
 								}
@@ -225,13 +230,13 @@ namespace AFS.MySoftare
 
 							WriteToFile(strFileName,ref myData);
 
-							if(strFileName.Substring(strFileName.LastIndexOf(".")).ToUpper().Equals(".AFSTEST"))
+							string hash=AFS_Controller.GetController().GetMD5FileString(strFileName);
+							if(Path.GetExtension(strFileName).ToUpper().Equals(".AFSTEST"))
 							{
 								File.Delete(strFileName);
 							}
 
-							string hash=AFS_Controller.GetController().GetMD5FileString(strFileName);
-							if(Request.Params.Get("HASH").Equals(hash.ToUpper()) || strFileName.Substring(strFileName.LastIndexOf(".")).ToUpper().Equals(".EXE") )
+							if(Request.Params.Get("HASH").Equals(hash, StringComparison.OrdinalIgnoreCase) || Path.GetExtension(strFileName).ToUpper().Equals(".EXE") )
 							    Response.Output.Write("True\n");		
                             else
                             {

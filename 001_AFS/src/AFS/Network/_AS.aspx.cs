@@ -236,6 +236,8 @@ namespace AFS.Network
 			{
 				System.IO.DirectoryInfo oDirInfo = new DirectoryInfo(Server.MapPath(".") + "\\" + source);
 				String strTargetDirectory = Server.MapPath(".") + "\\" + target;
+				if(!this.or.isInsideFolder(Server.MapPath("."), oDirInfo.FullName) || !this.or.isInsideFolder(Server.MapPath("."), strTargetDirectory))
+					throw new ArgumentException("Invalid folder");
 				if(!System.IO.Directory.Exists(strTargetDirectory))
 				{
 					System.IO.Directory.CreateDirectory(strTargetDirectory);
@@ -288,7 +290,7 @@ namespace AFS.Network
 						WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 					
 						if(FileName.PostedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
-							File.Delete(Server.MapPath(strFileName));
+							File.Delete(Server.MapPath(".") + "\\" + folder + "\\" + strFileName);
 
 						Response.Output.Write("True\n");
 					}
@@ -316,7 +318,7 @@ namespace AFS.Network
 
 							WriteToFile(Server.MapPath("."), folder, strFileName, ref myData);
 							if(Request.Files[0].FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
-								File.Delete(Server.MapPath(strFileName));
+								File.Delete(Server.MapPath(".") + "\\" + folder + "\\" + strFileName);
 
 							Response.Output.Write("True\n");
 						}
@@ -336,17 +338,20 @@ namespace AFS.Network
 			{
 				String strNewPath = Path + "\\" + folder + "\\" + strFileName;
 				String strDirectory = Path + "\\" + folder;
+				if(!this.or.isInsideFolder(Path, strNewPath))
+					throw new ArgumentException("Invalid FOLDER");
 
 				if(!System.IO.Directory.Exists(strDirectory))
 					System.IO.Directory.CreateDirectory(strDirectory);
 
-				FileStream newFile = new FileStream(strNewPath, FileMode.Create);
-
-				// Write data to the file
-				newFile.Write(Buffer,0,Buffer.Length);
-				
-				// Close file
-				newFile.Close();
+				using(FileStream newFile = new FileStream(strNewPath, FileMode.Create))
+				{
+					// Write data to the file
+					newFile.Write(Buffer,0,Buffer.Length);
+					
+					// Close file
+					newFile.Close();
+				}
 				this.or.Logger.logEvent("FILE UPLOADED : " + folder + strFileName + " - " + Request.UserHostAddress, Action);
 			}
 			else
@@ -373,6 +378,8 @@ namespace AFS.Network
 		private void listFiles()
 		{
 			String strFile = Server.MapPath(".") + "\\" + Request.Params.Get("FOLDER");
+			if(!this.or.isInsideFolder(Server.MapPath("."), strFile))
+				throw new ArgumentException("Invalid FOLDER");
 			Response.Output.Write(this.or.listFiles(strFile, Request.Params.Get("EXT")));
 			this.or.Logger.logEvent("FILES LISTED", Action);
 		}
@@ -386,6 +393,11 @@ namespace AFS.Network
 			this.or.Logger.logEvent("Deleting File : " + path + "\\" + folder + strFileToDelete, Action);
 			try
 			{
+				if(!this.or.isInsideFolder(path, path + "\\" + folder + "\\" + strFileToDelete))
+				{
+					this.or.Logger.logEvent("FILE DELETE DENIED : " + folder + strFileToDelete + " - " + Request.UserHostAddress, Action);
+					return;
+				}
 				File.Delete(path + "\\" + folder + "\\" + strFileToDelete);
 				this.or.Logger.logEvent("FILE DELETED : " + folder + strFileToDelete + " - " + Request.UserHostAddress, Action);
 				Response.Output.Write("True\n");

@@ -45,6 +45,11 @@ namespace AFS.PathManagement {
 				or.Logger.logEvent("TPL FILE : " + file_part1,this.Action);
                 string file_complete = Server.MapPath(".") + Path.DirectorySeparatorChar + folder + Path.DirectorySeparatorChar + file_partN.Substring(0, file_partN.LastIndexOf("."));
 				or.Logger.logEvent("JOIN : " + file_complete,this.Action);
+				if(!or.isInsideFolder(Server.MapPath("."), file_part1) || !or.isInsideFolder(Server.MapPath("."), file_complete))
+				{
+					or.Logger.logEvent("JOIN DENIED : " + file_complete,this.Action);
+					return;
+				}
 				String codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
 				String splitter = Path.GetDirectoryName(codeBase);
 				splitter=splitter.Substring(0,splitter.Length-4)+"\\RenlazaSplitterNET.exe";
@@ -91,6 +96,7 @@ namespace AFS.PathManagement {
 		private void listFiles()
 		{
 			string dirFolder=Request.Params.Get("ID");
+			if(!or.isInsideFolder(Server.MapPath("."), Server.MapPath(".")+"\\"+dirFolder)) return;
 			Response.Output.Write(or.listFiles(Server.MapPath(".")+"\\"+dirFolder,"*"));
 		}
 
@@ -136,6 +142,8 @@ namespace AFS.PathManagement {
 					{
 						string dirFolder=Request.Params.Get("ID");
 						dirFolder=Server.MapPath(".")+"\\"+dirFolder;
+						if(!or.isInsideFolder(Server.MapPath("."), dirFolder))
+							throw new ArgumentException("Invalid ID");
 						if(!Directory.Exists(dirFolder))
 						{
 							Directory.CreateDirectory(dirFolder);

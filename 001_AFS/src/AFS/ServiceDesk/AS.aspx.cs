@@ -336,7 +336,7 @@ namespace AFS.ServiceDesk
 						WriteToFile(Server.MapPath("."), folder, strippedFileName, ref contentBytes);
 						if(FileName.PostedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 						{
-							System.IO.File.Delete(Server.MapPath(strippedFileName));
+							System.IO.File.Delete(Server.MapPath(".") + "\\" + folder + strippedFileName);
 						}
 						Response.Output.Write("True"+"\n");
 					}
@@ -363,7 +363,7 @@ namespace AFS.ServiceDesk
 						WriteToFile(Server.MapPath("."), folder, strippedFileName, ref contentBytes);
 						if(postedFile.FileName.ToUpper().Equals("UPLOADFILE.AFSTEST"))
 						{
-							System.IO.File.Delete(Server.MapPath(strippedFileName));
+							System.IO.File.Delete(Server.MapPath(".") + "\\" + folder + strippedFileName);
 						}
 						Response.Output.Write("True"+"\n");
 					}
