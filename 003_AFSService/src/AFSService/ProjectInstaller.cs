@@ -23,7 +23,7 @@ namespace AFSService
 
         protected override void Dispose(bool disposing)
         {
-            if ((disposing && (this.components != null)))
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -39,8 +39,7 @@ namespace AFSSynchronizationService
 
         static void Main()
         {
-            AFSSyncService AfsSyncService = new AFSSyncService();
-            ServiceBase.Run(new ServiceBase[] { AfsSyncService });
+            ServiceBase.Run(new ServiceBase[] { new AFSSyncService() });
         }
 
         private void InitializeComponent()
@@ -51,7 +50,7 @@ namespace AFSSynchronizationService
 
         protected override void Dispose(bool disposing)
         {
-            if ((disposing && (components != null)))
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
