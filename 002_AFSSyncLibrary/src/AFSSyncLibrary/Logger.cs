@@ -26,9 +26,9 @@ namespace AFSSyncLibrary
             }
             LoggerFile = new EventLogger(path + @"\", "AFSSyncService_" + DateTime.Now.ToString("yyyyMMdd"));
         }
-        public static void WriteLine(TraceLevel Level, string strText, params object[] Aditional)
+        public static void WriteLine(TraceLevel Level, string strText, params object[] Additional)
         {
-            LoggerFile.logEvent("AFS", Level.ToString() + " | " + (Aditional.Length > 0 ? string.Format(strText, Aditional) : strText));
+            LoggerFile.logEvent("AFS", Level.ToString() + " | " + (Additional.Length > 0 ? string.Format(strText, Additional) : strText));
         }
         public static void WriteException(Exception ex)
         {
@@ -39,10 +39,10 @@ namespace AFSSyncLibrary
             }
             WriteLine(TraceLevel.Error, headerException);
         }
-        public static void WriteInfo(string strText, params object[] Aditional)
+        public static void WriteInfo(string strText, params object[] Additional)
         {
 
-            WriteLine(TraceLevel.Info, strText, Aditional);
+            WriteLine(TraceLevel.Info, strText, Additional);
         }
     }
 }

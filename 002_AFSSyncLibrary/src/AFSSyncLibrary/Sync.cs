@@ -46,7 +46,6 @@ namespace AFSSyncLibrary
         }
         private string getIniPath()
         {
-            string windowsPath = GetWindowsPath();
             string iniPath = GetAFSPublicationPath() + @"\bin\SyncService.conf";
             return iniPath;
         }
@@ -72,12 +71,12 @@ namespace AFSSyncLibrary
 
                 int outPort = int.Parse(ini.ReadValue("AFSNET", "outPort", "5050").Trim());
 
-                bool isRoot = ini.ReadValue("SYNC", "root", "true").Trim().ToUpper().Equals("TRUE") ? true : false;
+                bool isRoot = ini.ReadValue("SYNC", "root", "true").Trim().ToUpper().Equals("TRUE");
                 //si es secundario
                 if (!isRoot)
                 {
                     Logger.WriteLine(TraceLevel.Info, "Secondary server");
-                    bool syncNow = ini.ReadValue("SYNC", "syncNow", "false").Trim().ToUpper().Equals("TRUE") ? true : false;
+                    bool syncNow = ini.ReadValue("SYNC", "syncNow", "false").Trim().ToUpper().Equals("TRUE");
                     string SyncInterval = ini.ReadValue("SYNC", "syncInterval", "8").Trim();
                     double dSyncInterval = double.Parse(SyncInterval);
 
@@ -90,12 +89,12 @@ namespace AFSSyncLibrary
                     //proxy settings
                     string proxyServer = ini.ReadValue("PROXY", "proxyServer", "").Trim();
                     int proxyPort = 8080;
-                    string proyUser = string.Empty;
+                    string proxyUser = string.Empty;
                     string proxyPassword = string.Empty;
                     if (proxyServer.Trim().Length > 3)
                     {
                         proxyPort = int.Parse(ini.ReadValue("PROXY", "proxyPort", "8080").Trim());
-                        proyUser = ini.ReadValue("PROXY", "proxyUser", "").Trim();
+                        proxyUser = ini.ReadValue("PROXY", "proxyUser", "").Trim();
                         proxyPassword = dec.Decrypting(ini.ReadValue("PROXY", "proxyPassword", "").Trim());
                     }
 
@@ -104,7 +103,7 @@ namespace AFSSyncLibrary
                     Logger.WriteLine(TraceLevel.Info, "Object mirror created");
                     if (proxyServer.Length > 3)
                     {
-                        objRootMirror.setProxySettings(proxyServer, proxyPort, proyUser, proxyPassword);
+                        objRootMirror.setProxySettings(proxyServer, proxyPort, proxyUser, proxyPassword);
                     }
                     Logger.WriteLine(TraceLevel.Info, "Starting sync timer");
                     objRootMirror.startSync();

@@ -28,7 +28,7 @@ namespace AFSService.Core.Replication
         private int intRetries;
         private clMultiDownLoaderClass mdc;
         private int intOutPort;
-        private bool runnig;
+        private bool running;
         private string[] excludeDirs;
         public RootMirror(string AFSPath, double SyncIntervalinMinutes, bool isRoot, string parent, string Files, int retries, string agmconFile, int outPort, string ParentVD, string excludePaths)
         {
@@ -54,7 +54,7 @@ namespace AFSService.Core.Replication
                     }
                 }
             }
-            runnig = false;
+            running = false;
             AFSSyncLibrary.Logger.WriteLine(TraceLevel.Info, "constructor end");
         }
         public void startSync()
@@ -191,9 +191,9 @@ namespace AFSService.Core.Replication
         }
         private void Synchronize()
         {
-            if (!runnig)
+            if (!running)
             {
-                runnig = true;
+                running = true;
                 try
                 {
                 if (!this.isAFSRoot)
@@ -209,7 +209,7 @@ namespace AFSService.Core.Replication
                         string file = itemsList[i].ToString();
 
                         int indexExcludePath = 0;
-                        while (indexExcludePath < excludeDirs.Length && ((string)itemsList[i]).ToLower().StartsWith(excludeDirs[indexExcludePath]) == false)
+                        while (indexExcludePath < excludeDirs.Length && file.ToLower().StartsWith(excludeDirs[indexExcludePath]) == false)
                         { indexExcludePath++; }
 
                         if (indexExcludePath == excludeDirs.Length)
@@ -231,9 +231,8 @@ namespace AFSService.Core.Replication
 
 
 
-                            string file2 = file.Replace("/", "\\");
-                            FileInfo ficheroLocal = new FileInfo(strAFSPath + "\\" + file2);
-                            string folder = ficheroLocal.DirectoryName;
+                            string localPath = file.Replace("/", "\\");
+                            FileInfo ficheroLocal = new FileInfo(strAFSPath + "\\" + localPath);
 
                             mdc.LocalFolder = strAFSPath + "\\Sync";
 
@@ -270,7 +269,7 @@ namespace AFSService.Core.Replication
                                                     agmconFile.WriteValue("UPDATEINFO", "URLBasefile", result);
                                                     AFSSyncLibrary.Logger.WriteInfo("Actualizando Agente ... ");
 
-                                                    this.updateAgent(remoteAgentPath, file2);
+                                                    this.updateAgent(remoteAgentPath, localPath);
                                                 }
                                             }
                                             try
@@ -308,7 +307,7 @@ namespace AFSService.Core.Replication
                 }
                 finally
                 {
-                    runnig = false;
+                    running = false;
                 }
             }
         }
@@ -317,15 +316,14 @@ namespace AFSService.Core.Replication
             clInetSuiteX6.IclInternetItem item = mdc.DownLoadList.Add();
             item.url = strAgentAddress;
             item.UseHttpRequest = true;
-            clInetSuiteX6.IclResourceInfo af = mdc.GetResourceInfo(item, false);
+            clInetSuiteX6.IclResourceInfo resInfo = mdc.GetResourceInfo(item, false);
             FileInfo ficheroLocal = new FileInfo(strAFSPath + "\\" + strLocalPath);
-            string folder = ficheroLocal.DirectoryName;
             mdc.LocalFolder = strAFSPath + "\\Sync";
 
 
-            if (af != null)
+            if (resInfo != null)
             {
-                if (!ficheroLocal.Exists || af.Date > ficheroLocal.LastWriteTime)
+                if (!ficheroLocal.Exists || resInfo.Date > ficheroLocal.LastWriteTime)
                 {
 
                     this.mdc.Start(item, false);
