@@ -1,0 +1,1 @@
+[assembly: System.Reflection.AssemblyVersionAttribute("6.0.0.0")]
