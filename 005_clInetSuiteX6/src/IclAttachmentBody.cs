@@ -9,7 +9,7 @@ namespace clInetSuiteX6 {
     /// removed.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("A7FC493B-D830-4E72-970F-1A23A7D8515F")]
     public interface IclAttachmentBody : clInetSuiteX6.IclMessageBody {
         /// <summary>

@@ -5,13 +5,13 @@ namespace clInetSuiteX6
   using System.Runtime.InteropServices;
 
   /// <summary>
-  /// Attachment part of a SOAP message, exposed by the native library as a dual (4160 = dual and
-  /// dispatchable) interface. The order of members fixes the vtable slots, so reordering or
+  /// Attachment part of a SOAP message, exposed by the native library as a dual and
+  /// dispatchable interface. The order of members fixes the vtable slots, so reordering or
   /// inserting members misroutes calls.
   /// </summary>
   [Guid("E08018F6-DF98-4395-B3BE-818A88110792")]
   [ComImport]
-  [TypeLibType(4160)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   public interface IclAttachmentItem : IclSoapMessageItem
   {
     /// <summary>

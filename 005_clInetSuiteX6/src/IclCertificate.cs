@@ -10,7 +10,7 @@ namespace clInetSuiteX6
   /// </summary>
   [Guid("0C78B183-B113-4919-88DC-FD53FC4028EF")]
   [ComImport]
-  [TypeLibType(4160)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   public interface IclCertificate
   {
     [DispId(3)]

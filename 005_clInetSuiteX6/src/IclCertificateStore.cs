@@ -11,7 +11,7 @@ namespace clInetSuiteX6
   /// </summary>
   [Guid("20389701-E051-4350-9B8D-38F5CCA780D0")]
   [ComImport]
-  [TypeLibType(4160)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   public interface IclCertificateStore : IEnumerable
   {
     [DispId(1)]
@@ -94,13 +94,13 @@ namespace clInetSuiteX6
     object Item([In] int Index);
 
     /// <summary>
-    /// DispId -4 is DISPID_NEWENUM and TypeLibFunc(1) marks the member as restricted. The custom
+    /// DispId -4 is DISPID_NEWENUM and the member is restricted. The custom
     /// marshaler wraps the native IEnumVARIANT as an IEnumerator, which lets foreach work over the
     /// store.
     /// </summary>
     [DispId(-4)]
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     new IEnumerator GetEnumerator();
   }

@@ -12,7 +12,7 @@ namespace clInetSuiteX6
   /// </summary>
   [System.Runtime.InteropServices.Guid("193B167E-3EBA-40E8-AA7B-07240A45F053")]
   [System.Runtime.InteropServices.ComImport]
-  [System.Runtime.InteropServices.TypeLibType((short) 4160)]
+  [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
   public interface IclCertificateStoreControl : IclCertificateStore
   {
     /// <summary>
@@ -110,7 +110,7 @@ namespace clInetSuiteX6
     /// base declaration, so that foreach binds to the native enumerator.
     /// </summary>
     [System.Runtime.InteropServices.DispId(-4)]
-    [System.Runtime.InteropServices.TypeLibFunc((short) 1)]
+    [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     new IEnumerator GetEnumerator();

@@ -10,7 +10,7 @@ namespace clInetSuiteX6
   /// </summary>
   [Guid("9F58D00F-13AB-4A15-A083-1A5F66891234")]
   [ComImport]
-  [TypeLibType(4160)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   public interface IclCookieItem
   {
     [DispId(1)]

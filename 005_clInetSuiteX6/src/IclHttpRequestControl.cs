@@ -5,10 +5,10 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Flags 0x1040 make this a dual, dispatchable interface; it repeats every base member because
+    /// Its flags make this a dual, dispatchable interface; it repeats every base member because
     /// COM interop reads the vtable only from the interface itself.
     /// </summary>
-    [Guid("19DD4285-4F42-4D57-AAD1-DFED96F7E23A"), TypeLibType((short) 0x1040), ComImport]
+    [Guid("19DD4285-4F42-4D57-AAD1-DFED96F7E23A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IclHttpRequestControl : IclHttpRequest, IEnumerable
     {
         /// <summary>
@@ -21,7 +21,7 @@ namespace clInetSuiteX6
         /// <summary>
         /// Same enumerator DispId -4 as the base, so enumeration works through either interface.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-4), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -8,7 +8,7 @@ namespace clInetSuiteX6
     /// InterfaceType 2 makes this a dispinterface, so the source object calls these events only
     /// through IDispatch and DispIds 1 and 2.
     /// </summary>
-    [TypeLibType((short) 0x1000), Guid("F31197FF-2B02-45A3-A4EB-61A868182670"), InterfaceType((short) 2), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("F31197FF-2B02-45A3-A4EB-61A868182670"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
     public interface IclHttpRequestEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]

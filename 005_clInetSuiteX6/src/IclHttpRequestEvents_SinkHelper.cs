@@ -8,7 +8,7 @@ namespace clInetSuiteX6 {
     /// Hidden from type library browsers, and ClassInterfaceType.None exposes only
     /// IclHttpRequestEvents to COM. The provider sets one delegate per instance.
     /// </summary>
-    [TypeLibType(((short)(TypeLibTypeFlags.FHidden)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IclHttpRequestEvents_SinkHelper : clInetSuiteX6.IclHttpRequestEvents {
 

@@ -7,7 +7,7 @@ namespace clInetSuiteX6 {
     /// <summary>
     /// Hidden from type library browsers; COM sees only IclImap4ServerEvents.
     /// </summary>
-    [TypeLibType(((short)(TypeLibTypeFlags.FHidden)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IclImap4ServerEvents_SinkHelper : clInetSuiteX6.IclImap4ServerEvents {
 

@@ -1,14 +1,14 @@
 namespace clInetSuiteX6
 {
     /// <summary>
-    /// TypeLibType 4160 combines the dispatchable and dual flags, so the interface is also reached
+    /// TypeLibType combines the dispatchable and dual flags, so the interface is also reached
     /// through its vtable. COM interop does not lay out inherited members, so the base IclNntp
     /// members that appear here are redeclared with new, and the member order fixes the vtable
     /// slots. Adding, removing or reordering members shifts every slot after the change.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("C61C1BC8-DC6D-439D-830C-9BF4C42EC3C6")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IclNntpControl : IclNntp
     {
         /// <summary>

@@ -59,14 +59,13 @@ namespace clInetSuiteX6
 
 
     /// <summary>
-    /// InterfaceType(2) is InterfaceIsIDispatch and TypeLibType 4096 is the dispatchable flag.
-    /// Calls on this source interface are therefore routed only by DispId, not by vtable slot, so
+    /// This source interface is a dispinterface, so calls on it are routed only by DispId, not by vtable slot, so
     /// the DispId values must stay the same as the library's and must not be renumbered.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("D53797CA-831A-47AB-B70C-45CB61F0AEAA")]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
-    [System.Runtime.InteropServices.InterfaceType(2)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IclNntpEvents
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace clInetSuiteX6
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("87E064BD-9061-42FD-8E79-8B778D31A120")]
-    [System.Runtime.InteropServices.TypeLibType((short)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IclPop3 : IclCustomMail
     {
         /// <summary>

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace clInetSuiteX6
 {
-    [ComImport, TypeLibType((short) 4160), Guid("03CB53DF-ACAF-4E0A-8207-D5591944FB4D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("03CB53DF-ACAF-4E0A-8207-D5591944FB4D")]
     public interface IclPop3Control : IclPop3
     {
         /// <summary>

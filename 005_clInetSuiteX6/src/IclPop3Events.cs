@@ -9,10 +9,10 @@ using System.Runtime.InteropServices;
 namespace clInetSuiteX6
 {
     /// <summary>
-    /// InterfaceType(2) makes this a pure dispinterface, as event sinks require; the events arrive
+    /// InterfaceIsIDispatch makes this a pure dispinterface, as event sinks require; the events arrive
     /// through IDispatch.Invoke, so only DispIds and parameter types matter here, not member order.
     /// </summary>
-    [ComImport, TypeLibType((short) 4096), InterfaceType(2), Guid("01439672-C3DA-4470-96E2-48BFA99729E7")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("01439672-C3DA-4470-96E2-48BFA99729E7")]
     public interface IclPop3Events
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace clInetSuiteX6
 {
-    [ComImport, Guid("6F30570C-24CD-490D-91AF-A5E78E2118FD"), TypeLibType((short) 4160)]
+    [ComImport, Guid("6F30570C-24CD-490D-91AF-A5E78E2118FD"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclPop3Server : IclTcpCommandServer
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace clInetSuiteX6
 {
-    [ComImport, Guid("474A1120-938D-4505-823A-885AD56C403D"), TypeLibType((short) 4160)]
+    [ComImport, Guid("474A1120-938D-4505-823A-885AD56C403D"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclPop3ServerControl : IclPop3Server
     {
         /// <summary>

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace clInetSuiteX6
 {
-    [ComImport, InterfaceType(2), Guid("05AA92EA-D721-49B3-AC71-32A0026D248F"), TypeLibType((short) 4096)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("05AA92EA-D721-49B3-AC71-32A0026D248F"), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IclPop3ServerEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

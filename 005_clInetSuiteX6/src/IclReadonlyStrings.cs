@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     /// DefaultMember("Item") together with DispId(0) on Item makes the list indexable as the
     /// default value in late-bound and VB-style callers.
     /// </summary>
-    [ComImport, DefaultMember("Item"), TypeLibType((short) 4160), Guid("DF3A0043-9DD8-4722-8281-871B3960116E")]
+    [ComImport, DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("DF3A0043-9DD8-4722-8281-871B3960116E")]
     public interface IclReadonlyStrings
     {
         /// <summary>

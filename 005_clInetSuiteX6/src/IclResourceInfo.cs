@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace clInetSuiteX6
 {
-    [ComImport, Guid("6B16CE2A-A88D-4D5B-B431-363634D85752"), TypeLibType((short) 4160)]
+    [ComImport, Guid("6B16CE2A-A88D-4D5B-B431-363634D85752"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclResourceInfo
     {
         [DispId(1)]

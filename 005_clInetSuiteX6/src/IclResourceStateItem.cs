@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     /// Index, ResourcePos, BytesToProceed and BytesProceed are all 32-bit, which bounds the byte
     /// range one item can describe.
     /// </summary>
-    [ComImport, Guid("6DEA6A0F-CA70-41FC-A7A3-3F1A6BE0004B"), TypeLibType((short) 4160)]
+    [ComImport, Guid("6DEA6A0F-CA70-41FC-A7A3-3F1A6BE0004B"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclResourceStateItem
     {
         [DispId(1)]

@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     /// Tracks several threads working on one resource; call Init with the thread count and total
     /// size before Add, so that Speed, ElapsedTime and RemainingTime have a total to work from.
     /// </summary>
-    [ComImport, Guid("FE60DCE0-F24C-4CEC-ABAF-1E6D2C803553"), TypeLibType((short) 4160)]
+    [ComImport, Guid("FE60DCE0-F24C-4CEC-ABAF-1E6D2C803553"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclResourceStateList : IEnumerable
     {
         /// <summary>
@@ -76,7 +76,7 @@ namespace clInetSuiteX6
         /// the returned IEnumVARIANT into a .NET IEnumerator, and the declaration must hide
         /// IEnumerable.GetEnumerator with new, or foreach would bind the inherited slot instead.
         /// </summary>
-        [DispId(-4), TypeLibFunc((short) 1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
 

@@ -9,7 +9,7 @@ namespace clInetSuiteX6 {
     /// through its DispId.
     /// </summary>
     [Guid("D773BEA4-9AB2-4CB3-95CD-B0C94B5B6A16")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface IclSmtpUserAccountItem : IclUserAccountItem {
         

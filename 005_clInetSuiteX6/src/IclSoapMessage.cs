@@ -8,7 +8,7 @@ namespace clInetSuiteX6 {
     /// COM view of a SOAP message that is also an HTTP request; items added through the Add methods
     /// are held in one ordered list reached by Item, Delete and Move.
     /// </summary>
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("775E8B81-6E49-410D-B816-FD57FE8FE233")]
     [ComImport()]
     public interface IclSoapMessage : IclHttpRequest {
@@ -28,7 +28,7 @@ namespace clInetSuiteX6 {
         /// the marshaler looks for.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshal" +
             "er, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
             "11d50a3a")]

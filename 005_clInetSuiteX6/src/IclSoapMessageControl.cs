@@ -10,7 +10,7 @@ namespace clInetSuiteX6 {
     /// declaration.
     /// </summary>
     [Guid("3530BDE0-15B4-41B4-82CF-0B2A2682F89A")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface IclSoapMessageControl : IclSoapMessage {
         
@@ -20,7 +20,7 @@ namespace clInetSuiteX6 {
         object Item([In()] int Index);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshal" +
             "er, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
             "11d50a3a")]

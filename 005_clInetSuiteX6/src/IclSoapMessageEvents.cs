@@ -8,7 +8,7 @@ namespace clInetSuiteX6 {
     /// Source event interface, dispatched only through IDispatch, so the component finds each
     /// handler by its DispId alone; these ids must stay as they are.
     /// </summary>
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("E3EDB512-EC4A-4EFA-8A7E-629BF1487420")]
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

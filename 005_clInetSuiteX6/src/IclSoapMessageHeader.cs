@@ -6,13 +6,13 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dual, dispatchable COM interface (TypeLibType 0x1040 is FDual | FDispatchable), so calls go
+    /// Dual, dispatchable COM interface, so calls go
     /// through the vtable in declaration order. Adding, removing or reordering members shifts every
     /// later slot and sends calls to the wrong native method, even when the DispIds stay correct.
     /// </summary>
     [ComImport]
     [Guid("E9706192-1CAE-435B-9341-8AB198325E99")]
-    [TypeLibType(0x1040)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclSoapMessageHeader : IclHttpRequestHeader
     {
         

@@ -10,7 +10,7 @@ namespace clInetSuiteX6
     /// redeclared first, then the content attributes from DispId 20 on.
     /// </summary>
     [ComImport]
-    [TypeLibType(0x1040)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("1AD16384-967C-4473-B698-3B9EED812E40")]
     public interface IclSoapMessageItem : IclHttpRequestItem
     {

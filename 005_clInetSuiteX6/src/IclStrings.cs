@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     [ComImport]
     [Guid("1DA6B249-8EA6-44EE-B319-75D58644203B")]
     [DefaultMember("Item")]
-    [TypeLibType(0x1040)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclStrings
     {
         /// <summary>

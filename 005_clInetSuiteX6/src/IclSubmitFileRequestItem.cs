@@ -11,7 +11,7 @@ namespace clInetSuiteX6
     /// The Guid must match the native type library's interface ID, and the DispIds must match its
     /// dispatch IDs; calls are bound by these values, not by member names or declaration order.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("59CE2EC9-9014-498B-99B7-6E3A0D1FAFC3")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("59CE2EC9-9014-498B-99B7-6E3A0D1FAFC3")]
     public interface IclSubmitFileRequestItem : IclHttpRequestItem
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("05AF2A1F-8282-46D3-9E9F-629EF9045487")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("05AF2A1F-8282-46D3-9E9F-629EF9045487")]
     public interface IclTcpClient
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     /// because COM interop lays out the vtable of a ComImport interface only from the members it
     /// declares itself. Removing or reordering them would shift SendCommand and the later slots.
     /// </summary>
-    [ComImport, Guid("E6DE1137-4A1E-44AB-9B03-23250E0614C6"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("E6DE1137-4A1E-44AB-9B03-23250E0614C6"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclTcpCommandClient : IclTcpClient
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

@@ -11,7 +11,7 @@ namespace clInetSuiteX6
     /// Start and Stop repeat the members of IclTcpServer for the same vtable reason given for
     /// IclTcpCommandClient.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("D5D4D0C4-47F2-4309-8F7B-4440802990D4")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("D5D4D0C4-47F2-4309-8F7B-4440802990D4")]
     public interface IclTcpCommandServer : IclTcpServer
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]

@@ -7,7 +7,7 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, Guid("F34ACCCA-4D68-4B10-93D9-5C11F8EA5CAA"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("F34ACCCA-4D68-4B10-93D9-5C11F8EA5CAA"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclTcpServer
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]

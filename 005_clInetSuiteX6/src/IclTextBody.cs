@@ -7,7 +7,7 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, Guid("8D2B1AAE-4ED9-4B44-A23A-7EAB48E76949"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("8D2B1AAE-4ED9-4B44-A23A-7EAB48E76949"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclTextBody : IclMessageBody
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]

@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     /// TextData takes DispId 10, the same number FieldName uses there, and that is allowed because
     /// each interface has its own dispatch table.
     /// </summary>
-    [ComImport, Guid("7DAFE84B-5B74-48F5-883F-793C17628758"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("7DAFE84B-5B74-48F5-883F-793C17628758"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclTextRequestItem : IclHttpRequestItem
     {
         [DispId(4)]

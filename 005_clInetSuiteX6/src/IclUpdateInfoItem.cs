@@ -7,7 +7,7 @@ namespace clInetSuiteX6
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, Guid("FA44AFD9-D5D8-4FBD-86E8-E4A957490C62"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("FA44AFD9-D5D8-4FBD-86E8-E4A957490C62"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IclUpdateInfoItem
     {
         [DispId(1)]

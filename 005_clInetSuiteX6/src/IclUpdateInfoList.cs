@@ -12,7 +12,7 @@ namespace clInetSuiteX6
     /// with indexer syntax calls Item. The result is a VARIANT and must be cast to
     /// IclUpdateInfoItem.
     /// </summary>
-    [ComImport, DefaultMember("Item"), TypeLibType((short) 0x1040), Guid("5DC485DB-24EE-4A89-9CED-9B47C728FD69")]
+    [ComImport, DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("5DC485DB-24EE-4A89-9CED-9B47C728FD69")]
     public interface IclUpdateInfoList : IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -26,7 +26,7 @@ namespace clInetSuiteX6
         /// as restricted. The marshaler is named by its full assembly identity, so that string must
         /// stay exactly as written.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 1), DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
         /// <summary>
