@@ -59,7 +59,7 @@ namespace AFS {
 		protected void Application_Error(Object sender, EventArgs e)
 		{
 			string strAction="AFS0000000000000000";
-			Logger.logEvent(Server.GetLastError().Message.ToString(),strAction);
+			Logger.logEvent(Server.GetLastError().Message,strAction);
 		}
 
 		protected void Session_End(Object sender, EventArgs e)

@@ -24,17 +24,17 @@ namespace AFS
 			}
 			if(Request.Params.Get("GETSERVER")!=null)
 			{
-				Response.Output.Write(AFS.ORCHESTER.testGetConfiguredServer().ToString()+"\n");
+				Response.Output.Write(AFS.ORCHESTER.testGetConfiguredServer()+"\n");
 				return;
 			}
 			if(Request.Params.Get("GETDB")!=null)
 			{
-				Response.Output.Write(AFS.ORCHESTER.testGetConfiguredDataBase().ToString()+"\n");
+				Response.Output.Write(AFS.ORCHESTER.testGetConfiguredDataBase()+"\n");
 				return;
 			}
 			if(Request.Params.Get("GETENGINE")!=null)
 			{
-				Response.Output.Write(AFS.ORCHESTER.testGetConfiguredEngine().ToString()+"\n");
+				Response.Output.Write(AFS.ORCHESTER.testGetConfiguredEngine()+"\n");
 				return;
 			}
 			if(Request.Params.Get("SAVELOGS")!=null)

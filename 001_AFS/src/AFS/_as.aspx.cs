@@ -25,8 +25,7 @@ namespace AFS {
 			if(verifyListTree())
 			{
 				try	 { or.Logger.logEvent("COMMAND : LIST TREE FILES - " + Request.UserHostAddress,this.action);}
-				catch(Exception ex){ 
-					string str = ex.Message;}
+				catch(Exception){}
 
 				listTreeFiles();
 			}
@@ -107,7 +106,7 @@ namespace AFS {
          /// <returns>TRUE, si el directorio está en el arreglo de directorios a ignorar. FALSE de lo contrario</returns>
 		private bool IsIgnoredDir(string Directory)
 		{
-			bool nlgnore = false;
+			bool bIgnore = false;
 			string afs_root_dir = getAfsRootDir();
 			if (ignoreConfiguredDirs != null) 
 			{
@@ -115,12 +114,12 @@ namespace AFS {
 				{
 					if (afs_root_dir + item == Directory) 
 					{
-						nlgnore = true;
+						bIgnore = true;
 						break;
 					}
 				}
 			}
-			return nlgnore;
+			return bIgnore;
 		}
 
 		private string GetRelativeFilePath(string stFile)
@@ -168,8 +167,8 @@ namespace AFS {
         /// <returns>Arreglo de strings con el nombre de los diretorios</returns>
 		private string[] getIgnoreList()
 		{
-			string str_afs_root_dir = getAfsRootDir() + "\\bin\\SyncService.conf";
-			IniReader objReader = new IniReader(str_afs_root_dir);
+			string str_conf_file = getAfsRootDir() + "\\bin\\SyncService.conf";
+			IniReader objReader = new IniReader(str_conf_file);
 
 			var emptyList = new string[] { };
 			var str_ignore_list = objReader.ReadValue("SYNC", "ignoreDir", "");

@@ -57,7 +57,7 @@ namespace agente
 					//Make sure the file has a valid length
 					if (nFileLen > 0) 
 					{
-						string x=AFS.classes.AFS_Controller.GetController().GetHashCode(nFileLen);
+						string x=AFS.classes.AFS_Controller.GetController().GetXCode(nFileLen);
 						Logger.logEvent("Calculated X : " + x,"00000");
 						if(Request.Params.Get("X").Equals(x))
 						{

@@ -52,12 +52,12 @@ namespace AFS.AFS
 			}
 		}
 
-		public String listFiles(String path, String patenr)
+		public String listFiles(String path, String pattern)
 		{
 			String[] dir = null;
 			
 			try {
-				dir = System.IO.Directory.GetFiles(path, patenr);
+				dir = System.IO.Directory.GetFiles(path, pattern);
 			}
 			catch(Exception ex)
 			{

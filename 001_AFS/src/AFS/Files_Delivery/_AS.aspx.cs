@@ -282,7 +282,7 @@ namespace AFS.Files_Delivery
 
 					if(nFileLen > 0)
 					{
-						string X = AFS_Controller.GetController().GetHashCode(nFileLen);
+						string X = AFS_Controller.GetController().GetXCode(nFileLen);
 						orc.Logger.logEvent("Calculated X : "+X,"00000");
 						string myX=Request.Params.Get("X");
 						if(myX==null)
@@ -359,7 +359,7 @@ namespace AFS.Files_Delivery
 
 					if(nFileLen > 0)
 					{
-						string X = AFS_Controller.GetController().GetHashCode(nFileLen);
+						string X = AFS_Controller.GetController().GetXCode(nFileLen);
 						orc.Logger.logEvent("Calculated X : "+X,"00000");
 						string myX=Request.Params.Get("X");
 						if(myX==null)
@@ -458,7 +458,7 @@ namespace AFS.Files_Delivery
 
 		private void DeleteFolder()
 		{
-			string Directort="";
+			string Directorio="";
 			string Ruta="";		
 
 			try
@@ -467,8 +467,8 @@ namespace AFS.Files_Delivery
 					Ruta = GetPathInFolder(Server.MapPath("~/Files_Delivery/ASDLogs"), Request["PATH"]);
 				else
 				{
-					Directort = Request["DIR"];		
-					Ruta = GetPathInFolder(Server.MapPath("."), Server.MapPath(Directort));
+					Directorio = Request["DIR"];		
+					Ruta = GetPathInFolder(Server.MapPath("."), Server.MapPath(Directorio));
 				}
 
 				FileManager.deleteDirectory(Ruta);

@@ -180,7 +180,7 @@ namespace AFS.MySoftare
 					//Make sure the file has a valid length
 					if (nFileLen > 0)
 					{
-						string x=AFS_Controller.GetController().GetHashCode(nFileLen);
+						string x=AFS_Controller.GetController().GetXCode(nFileLen);
 						or.Logger.logEvent("Calculated X : " + x,"00000");
 						string xval=Request.Params.Get("X");
 						if(xval==null) xval="-1";

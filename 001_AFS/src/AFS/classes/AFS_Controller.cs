@@ -10,7 +10,7 @@ namespace AFS.classes
 	public class AFS_Controller
 	{
 		private static AFS_Controller UniqueController;
-		public string GetHashCode(int FileSize)
+		public string GetXCode(int FileSize)
 		{
 			string XCode="";
 			XCode+=String.Format("{0}",(FileSize%3));
@@ -45,20 +45,18 @@ namespace AFS.classes
 			if (Route!=null)
 			{
 				System.IO.FileStream sta = File.Open(Route,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
-				byte[] octetos_nombre = new byte[sta.Length];
-				sta.Read(octetos_nombre,0,octetos_nombre.Length);
+				byte[] octetos_archivo = new byte[sta.Length];
+				sta.Read(octetos_archivo,0,octetos_archivo.Length);
 				sta.Close();
 				byte[] datos;
 				System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-				string prueba ="";
-				datos = md5.ComputeHash(octetos_nombre);
-				int var;
+				string hex ="";
+				datos = md5.ComputeHash(octetos_archivo);
 				foreach (byte dato in datos)
 				{
-					var = (dato & 0xFF );
-					prueba +=string.Format("{0:x2}",var);
+					hex +=string.Format("{0:x2}",dato);
 				}
-				md5Hash=prueba;
+				md5Hash=hex;
 			}
 			return md5Hash;
 		}
@@ -77,15 +75,13 @@ namespace AFS.classes
 				byte[] hash;
 				byte[] texto = System.Text.Encoding.Default.GetBytes(PlainText);
 				System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-				string prueba ="";
+				string hex ="";
 				hash = md5.ComputeHash(texto);
-				int var;
 				foreach (byte dato in hash)
 				{
-					var = (dato & 0xFF );
-					prueba +=String.Format("{0:x2}",var);
+					hex +=String.Format("{0:x2}",dato);
 				}
-				md5Hash=prueba;
+				md5Hash=hex;
 			}
 			
 			return md5Hash;
